@@ -1,0 +1,471 @@
+#region Using directives
+
+using System;
+using System.Data;
+using System.Data.OleDb;
+
+using Common.Utils;
+using CommonEngine;
+
+using Common.SharedVariables;
+using DataAccess;
+using DataAccess.Entities;
+using DataAccess.Generic;
+
+using Utils = Common.Utils;
+using DAO = DataAccess.Entities;
+using SharedVariables = Common.SharedVariables;
+
+#endregion
+
+namespace BusinessLogic
+{
+	public class ClientProfile
+	{
+		public static DataSet GetDataset (string PK)
+		{
+			DataSet MyDataSet = null;
+			
+			try 
+			{
+				MyDataSet = new DataSet();
+
+				PK = long.Parse(PK).ToString();
+
+				MyDataSet.Tables.Add (QuickDataAccess.GetDataTable ("SELECT * FROM vw_ClientProfile WHERE ([PK]=" + PK + ") ORDER BY [Name] ASC"));
+
+				MyDataSet.Tables.Add (QuickDataAccess.GetDataTable ("SELECT * FROM tb_ClientProfileDependents WHERE ([ClientFK]=" + PK + ") ORDER BY [Name] ASC"));
+
+				MyDataSet.Tables.Add (QuickDataAccess.GetDataTable ("SELECT * FROM tb_ClientProfileCoMakersDate WHERE ([ClientFK]=" + PK + ") ORDER BY [Name] ASC"));
+
+				MyDataSet.Tables.Add (QuickDataAccess.GetDataTable ("SELECT * FROM tb_ClientProfilePersonalReferences WHERE ([ClientFK]=" + PK + ") ORDER BY [Name] ASC"));
+
+				MyDataSet.Tables.Add (QuickDataAccess.GetDataTable ("SELECT * FROM tb_ClientProfilePropertyOwned WHERE ([ClientFK]=" + PK + ") ORDER BY [PropertyName] ASC"));
+			}
+			catch (Exception ex)
+			{
+				throw new MyException(ex);
+			}			
+	
+			return MyDataSet;
+		}
+
+
+		public static void DeleteRecord (string PK)
+		{
+			tb_ClientProfile m = null;
+			OleDbConnection cnDefault = null;
+			OleDbTransaction dbsTrans = null;
+			int iRetVal;
+			
+			try 
+			{
+				PK = long.Parse(PK).ToString();
+
+				cnDefault = new OleDbConnection(Common.SharedVariables.AppSettings.DBConnectionString);
+				cnDefault.Open();
+
+				m = new tb_ClientProfile(cnDefault);
+				dbsTrans = cnDefault.BeginTransaction();
+				m.Transaction = dbsTrans;
+
+				// lock the record first by updating its concurrencyid
+				QuickDataAccess.GenerateConcurrency("tb_ClientProfile", ref cnDefault, ref dbsTrans, "");
+				if(AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfile WHERE [PK]=" + PK, ref cnDefault, ref dbsTrans, "");
+
+				iRetVal = m.DeleteByKey(PK);
+
+				if(iRetVal > 0)
+				{
+					dbsTrans.Commit();
+				}
+			}
+			catch (Exception)
+			{
+				//translate error above into something readable by the user
+				throw new MyException("Cannot delete the selected record because other record is using it.", 1002);
+			}
+			finally
+			{
+				//cleanup
+				if(m != null)
+				{
+					m = null;
+				}
+
+				if(cnDefault != null)
+				{
+					cnDefault = null;
+				}
+			}		
+
+			if(iRetVal == 0)
+			{
+				throw new MyException ("Unable to delete the selected record", 1001);
+			}
+		}
+
+
+        public static void SaveRecord (DataRow drRecord, DataTable dtDependents, DataTable dtCoMakersData, DataTable dtPersonalReferences, DataTable dtPropertyOwned, bool isAddNewMode)
+		{
+			OleDbConnection cnDefault = null;
+			tb_ClientProfile m = null;
+            tb_ClientProfileDependents dependents = null;
+            tb_ClientProfileCoMakersDate coMakersData = null;
+            tb_ClientProfilePersonalReferences personalReference = null;
+            tb_ClientProfilePropertyOwned propertyOwned = null;
+            DataRow drapCardStats = null;
+
+			int iRetVal = 0;
+			OleDbTransaction dbsTrans = null;
+
+			try 
+			{
+				cnDefault = new OleDbConnection(Common.SharedVariables.AppSettings.DBConnectionString);
+				cnDefault.Open();
+                
+				m = new tb_ClientProfile(cnDefault);
+                dbsTrans = cnDefault.BeginTransaction();
+				m.Transaction = dbsTrans;
+
+				if (isAddNewMode)
+				{
+					// generate our values for new record
+					drRecord["PK"]			 = QuickDataAccess.GeneratePK("tb_ClientProfile");
+					if(AppSettings.IsWorkOffline) drRecord["AccountNo"] = QuickDataAccess.GenerateId("tb_ClientProfile", "TEMPACT");
+					else drRecord["AccountNo"] = QuickDataAccess.GenerateId("tb_ClientProfile", "ACT" + DateTime.Now.ToString("yyyyMM"));
+					drRecord["EnteredBy"]	 = SharedVariables.CurrentUserInfo.FullName;
+                    drRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                    drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfile");
+
+					// add new record
+					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = 1;
+					iRetVal = m.Insert(drRecord);		
+	
+                    //////////////////////////////////////////////
+                    //save dependents
+                    if(dtDependents != null)
+					{
+                        dependents = new tb_ClientProfileDependents(cnDefault);
+                        dependents.Transaction = dbsTrans;
+                        foreach(DataRow row in dtDependents.Rows)
+						{
+							drapCardStats = row;
+							drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileDependents");
+							drapCardStats["ClientFK"] = drRecord["PK"];
+							drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
+							if(AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = dependents.Insert(drapCardStats);
+						}
+                    }
+
+                    //////////////////////////////////////////////
+                    //save co-makers data
+                    if (dtCoMakersData != null)
+                    {
+                        coMakersData = new tb_ClientProfileCoMakersDate(cnDefault);
+                        coMakersData.Transaction = dbsTrans;
+                        foreach (DataRow row in dtCoMakersData.Rows)
+                        {
+                            drapCardStats = row;
+                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileCoMakersDate");
+                            drapCardStats["ClientFK"] = drRecord["PK"];
+                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = coMakersData.Insert(drapCardStats);
+                        }
+                    }
+
+                    //////////////////////////////////////////////
+                    //save personal references
+                    if (dtPersonalReferences != null)
+                    {
+                        personalReference = new tb_ClientProfilePersonalReferences(cnDefault);
+                        personalReference.Transaction = dbsTrans;
+                        foreach (DataRow row in dtPersonalReferences.Rows)
+                        {
+                            drapCardStats = row;
+                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePersonalReferences");
+                            drapCardStats["ClientFK"] = drRecord["PK"];
+                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = personalReference.Insert(drapCardStats);
+                        }
+                    }
+
+                    //////////////////////////////////////////////
+                    //save property owned
+                    if (dtPropertyOwned != null)
+                    {
+                        propertyOwned = new tb_ClientProfilePropertyOwned(cnDefault);
+                        propertyOwned.Transaction = dbsTrans;
+                        foreach (DataRow row in dtPropertyOwned.Rows)
+                        {
+                            drapCardStats = row;
+                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePropertyOwned");
+                            drapCardStats["ClientFK"] = drRecord["PK"];
+                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = propertyOwned.Insert(drapCardStats);
+                        }
+                    }
+
+                }
+                else //if update mode
+				{
+					m.WhereClause = "WHERE PK=" + drRecord["PK"];
+
+					drRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+					drRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfile");
+
+					// update the record
+					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = 2;
+					iRetVal = m.Update(drRecord);
+
+                    DataRow[] addedRows = null;
+                    DataRow[] modifiedRows = null;
+                    DataRow[] deletedRows = null;
+                    DataRow drStatsRow = null;
+
+                    //dependents
+                    if (dtDependents != null)
+                    {
+                        addedRows = dtDependents.Select("", "", DataViewRowState.Added);
+
+                        modifiedRows = dtDependents.Select("", "", DataViewRowState.ModifiedCurrent);
+
+                        deletedRows = dtDependents.Select("", "", DataViewRowState.Deleted);
+
+                        dependents = new tb_ClientProfileDependents(cnDefault);
+                        dependents.Transaction = dbsTrans;
+
+                        foreach (DataRow row in addedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileDependents");
+                            drapCardStats["ClientFK"] = drRecord["PK"];
+                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = dependents.Insert(drapCardStats);
+                        }
+
+                        foreach (DataRow row in modifiedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            dependents.WhereClause = "WHERE PK=" + drapCardStats["PK"];
+                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
+                            iRetVal = dependents.Update(drapCardStats);
+                        }
+
+                        foreach (DataRow row in deletedRows)
+                        {
+                            drStatsRow = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileDependents WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = dependents.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                        }
+                    }
+
+                    //co-makers
+                    if (dtCoMakersData != null)
+                    {
+                        addedRows = dtCoMakersData.Select("", "", DataViewRowState.Added);
+
+                        modifiedRows = dtCoMakersData.Select("", "", DataViewRowState.ModifiedCurrent);
+
+                        deletedRows = dtCoMakersData.Select("", "", DataViewRowState.Deleted);
+
+                        coMakersData = new tb_ClientProfileCoMakersDate(cnDefault);
+                        coMakersData.Transaction = dbsTrans;
+
+                        foreach (DataRow row in addedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileCoMakersDate");
+                            drapCardStats["ClientFK"] = drRecord["PK"];
+                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = coMakersData.Insert(drapCardStats);
+                        }
+
+                        foreach (DataRow row in modifiedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            coMakersData.WhereClause = "WHERE PK=" + drapCardStats["PK"];
+                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
+                            iRetVal = coMakersData.Update(drapCardStats);
+                        }
+
+                        foreach (DataRow row in deletedRows)
+                        {
+                            drStatsRow = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileCoMakersDate WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = coMakersData.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                        }
+                    }
+
+                    //personal references
+                    if (dtPersonalReferences != null)
+                    {
+                        addedRows = dtPersonalReferences.Select("", "", DataViewRowState.Added);
+
+                        modifiedRows = dtPersonalReferences.Select("", "", DataViewRowState.ModifiedCurrent);
+
+                        deletedRows = dtPersonalReferences.Select("", "", DataViewRowState.Deleted);
+
+                        personalReference = new tb_ClientProfilePersonalReferences(cnDefault);
+                        personalReference.Transaction = dbsTrans;
+
+                        foreach (DataRow row in addedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePersonalReferences");
+                            drapCardStats["ClientFK"] = drRecord["PK"];
+                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = personalReference.Insert(drapCardStats);
+                        }
+
+                        foreach (DataRow row in modifiedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            personalReference.WhereClause = "WHERE PK=" + drapCardStats["PK"];
+                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
+                            iRetVal = personalReference.Update(drapCardStats);
+                        }
+
+                        foreach (DataRow row in deletedRows)
+                        {
+                            drStatsRow = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePersonalReferences WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = personalReference.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                        }
+                    }
+
+
+                    //property owned
+                    if (dtPropertyOwned != null)
+                    {
+                        addedRows = dtPropertyOwned.Select("", "", DataViewRowState.Added);
+
+                        modifiedRows = dtPropertyOwned.Select("", "", DataViewRowState.ModifiedCurrent);
+
+                        deletedRows = dtPropertyOwned.Select("", "", DataViewRowState.Deleted);
+
+                        propertyOwned = new tb_ClientProfilePropertyOwned(cnDefault);
+                        propertyOwned.Transaction = dbsTrans;
+
+                        foreach (DataRow row in addedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePropertyOwned");
+                            drapCardStats["ClientFK"] = drRecord["PK"];
+                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
+                            iRetVal = propertyOwned.Insert(drapCardStats);
+                        }
+
+                        foreach (DataRow row in modifiedRows)
+                        {
+                            drStatsRow = row;
+                            drapCardStats = drStatsRow;
+                            propertyOwned.WhereClause = "WHERE PK=" + drapCardStats["PK"];
+                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
+                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
+                            iRetVal = propertyOwned.Update(drapCardStats);
+                        }
+
+                        foreach (DataRow row in deletedRows)
+                        {
+                            drStatsRow = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePropertyOwned WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = propertyOwned.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                        }
+                    }
+
+                    
+					
+                }
+
+				// commit update 
+				if(iRetVal > 0)
+				{
+					dbsTrans.Commit();
+				}
+               
+			}
+			catch (Exception ex)
+			{
+				//translate error above into something readable by the user
+				throw new MyException(ex);
+			}
+			finally
+			{
+				//cleanup
+				if(m != null)
+				{
+					m = null;
+				}
+
+                if (dependents != null)
+                {
+                    dependents = null;
+                }
+
+                if (coMakersData != null)
+                {
+                    coMakersData = null;
+                }
+
+                if (personalReference != null)
+                {
+                    personalReference = null;
+                }
+
+                if (propertyOwned != null)
+                {
+                    propertyOwned = null;
+                }
+
+                if (cnDefault != null)
+				{
+					cnDefault = null;
+				}
+			}	
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace DataAccess.Generic
+{
+    public class Config
+    {
+        public Config()
+        {
+        }
+        public static string ConnectionString = string.Empty;
+    }
+}
