@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using Common.Utils;
-using Common.SharedVariables;
+using static Common.SharedVariables;
 using DataAccess;
 using DataAccess.Generic;
 

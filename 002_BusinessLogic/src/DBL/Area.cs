@@ -5,15 +5,12 @@ using System.Data;
 using System.Data.OleDb;
 
 using Common.Utils;
-using CommonEngine;
 
-using Common.SharedVariables;
+using static Common.SharedVariables;
 using DataAccess;
-using DataAccess.Entities;
 using DataAccess.Generic;
 
 using Utils = Common.Utils;
-using DAO = DataAccess.Entities;
 using SharedVariables = Common.SharedVariables;
 
 #endregion

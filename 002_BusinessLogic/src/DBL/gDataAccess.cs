@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Resources;
 
 using Common.Utils;
-using Common.SharedVariables;
 
 using DataAccess.Generic;
 

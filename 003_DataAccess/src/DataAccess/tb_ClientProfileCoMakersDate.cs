@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Globalization;
-using Common.SharedVariables;
+using static Common.SharedVariables;
 namespace DataAccess
 {
 	public class tb_ClientProfileCoMakersDate

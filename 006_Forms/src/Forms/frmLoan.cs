@@ -277,7 +277,7 @@ namespace Velsabex.Forms {
 
         private void ReceiveRowChanged(DataRow changedRow, string action = "") {
             if (this.InvokeRequired) {
-                frmCustomerProfileAddEdit.EventRowChangedHandler d = new frmCustomerProfileAddEdit.EventRowChangedHandler(ReceiveRowChanged);
+                frmEditLoan.EventRowChangedHandler d = new frmEditLoan.EventRowChangedHandler(ReceiveRowChanged);
                 this.Invoke(d, null, "");
             } else {                
                 if (action == "new") {

@@ -12,7 +12,10 @@ namespace BaseComponents
 	public partial class _BaseForm : System.Windows.Forms.Form
 	{
 
-		public enum FormStateEnum {ADD_MODE, EDIT_MODE, POPUP_MODE, READ_ONLY_MODE }
+		public enum FormStateEnum {ADD_MODE, EDIT_MODE, POPUP_MODE, READ_ONLY_MODE, BROWSE
+			, ADD = ADD_MODE, Add = ADD_MODE, ADDNEW = ADD_MODE, NEW = ADD_MODE, New = ADD_MODE
+			, EDIT = EDIT_MODE, Edit = EDIT_MODE, EDITMODE = EDIT_MODE
+			, Selection = BROWSE, ForSelecting = BROWSE, LookUp = BROWSE, SelectSingleRecord = BROWSE }
 		public FormStateEnum FormState = FormStateEnum.ADD_MODE;
 		public delegate void ReleaseModalHandler(_BaseForm sender);
 		public event ReleaseModalHandler ReleaseModal;

@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Velsabex.Classes;
 using Common;
 using Common.Utils;
+using Utils = Common.Utils;
 
 namespace Velsabex.Forms
 {

@@ -661,7 +661,7 @@ namespace Velsabex.Forms
                         {
                             if (dtRecordDetails.Rows.Count > 0)
                             {
-                                if (System.Windows.Forms.MessageBox.Show("Are you sure you want to change the date?\nNOTE: The details will be reset.", SharedVariables.AppSettings.AppTitle, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
+                                if (System.Windows.Forms.MessageBox.Show("Are you sure you want to change the date?\nNOTE: The details will be reset.", Common.SharedVariables.AppSettings.AppTitle, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                                     e.Cancel = true;
                             }
                         }

@@ -372,7 +372,7 @@ namespace Velsabex.Forms
 
         private void CheckUserRights()
         {
-            if (SharedVariables.CurrentUserInfo.Rule == "User")
+            if (Common.SharedVariables.CurrentUserInfo.Rule == "User")
             {
                 btnDelete.Enabled = false;
                 btnEdit.Enabled = false;

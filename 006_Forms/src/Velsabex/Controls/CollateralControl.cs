@@ -367,7 +367,7 @@ namespace Velsabex.Controls
 		{
 			if(this.InvokeRequired)
 			{
-				Forms.frmCustomerProfileAddEdit.EventRowChangedHandler myDelegate = new Velsabex.Forms.frmCustomerProfileAddEdit.EventRowChangedHandler(ReceiveRowChanged);
+				Forms.frmLoanDetailsCollateralAE.EventRowChangedHandler myDelegate = new Velsabex.Forms.frmLoanDetailsCollateralAE.EventRowChangedHandler(ReceiveRowChanged);
 				this.Invoke(myDelegate, new object[] { null, "" });
 			}
 			else

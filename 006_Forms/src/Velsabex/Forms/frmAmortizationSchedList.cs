@@ -16,7 +16,6 @@ namespace Velsabex.Forms
     using Components;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Columns;
-    using TransparentPanel;
 
     public class frmAmortizationSchedList : _BaseFormQuickForm
     {
@@ -454,7 +453,7 @@ namespace Velsabex.Forms
         private void bwDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.DownloadRecordsEnd();
-            if (SharedVariables.CurrentUserInfo.Rule == "User")
+            if (Common.SharedVariables.CurrentUserInfo.Rule == "User")
             {
                 this.btnRemove.Enabled = false;
             }

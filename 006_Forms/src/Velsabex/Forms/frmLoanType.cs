@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BusinessLogic;
 using Common.Utils;
 using Common;
-using Common.Globals;
 using Velsabex.Classes;
 
 namespace Velsabex.Forms
@@ -263,7 +262,7 @@ namespace Velsabex.Forms
 
         private void ReceiveRowChanged(DataRow changedRow, string action)
         {
-            if (InvokeRequired) { frmCustomerProfileAddEdit.EventRowChangedHandler d = new frmCustomerProfileAddEdit.EventRowChangedHandler(ReceiveRowChanged); Invoke(d, new object[2] { changedRow, "" }); }
+            if (InvokeRequired) { frmLoanTypeAddEdit.EventRowChangedHandler d = new frmLoanTypeAddEdit.EventRowChangedHandler(ReceiveRowChanged); Invoke(d, new object[2] { changedRow, "" }); }
             else
             {
                 if (action == "new")

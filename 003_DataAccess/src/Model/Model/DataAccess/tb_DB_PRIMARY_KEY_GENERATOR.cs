@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using Common.SharedVariables;
+using static Common.SharedVariables;
 
 namespace DataAccess
 {

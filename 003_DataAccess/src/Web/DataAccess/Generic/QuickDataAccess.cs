@@ -6,6 +6,12 @@ namespace DataAccess.Generic
 {
     public class QuickDataAccess
     {
+        public enum OfflineAction
+        {
+            Insert = 1,
+            Edit = 2
+        }
+
         public static DataSet GetDataSet(string selectSQL)
         {
             return GetDataSet(selectSQL, Common.SharedVariables.AppSettings.DBConnectionString);
@@ -382,6 +388,10 @@ namespace DataAccess.Generic
 
             return GenerateConcurrency(tableName, ref connection, Common.SharedVariables.AppSettings.DBConnectionString);
         }
+        public static int GenerateConcurrency(string tableName, ref OleDbConnection connection, ref OleDbTransaction trans)
+        {
+            return GenerateConcurrency(tableName, ref connection, ref trans, Common.SharedVariables.AppSettings.DBConnectionString);
+        }
         public static int GenerateConcurrency(string tableName, ref OleDbConnection connection, string connectionString)
         {
             OleDbTransaction trans = null;
@@ -639,6 +649,10 @@ namespace DataAccess.Generic
             OleDbConnection connection = null;
 
             WriteSqlTask(sqlCommandTask, ref connection, Common.SharedVariables.AppSettings.DBConnectionString);
+        }
+        public static void WriteSqlTask(string sqlCommandTask, ref OleDbConnection connection, ref OleDbTransaction trans)
+        {
+            WriteSqlTask(sqlCommandTask, ref connection, ref trans, Common.SharedVariables.AppSettings.DBConnectionString);
         }
         public static void WriteSqlTask(string sqlCommandTask, ref OleDbConnection connection, string connectionString)
         {

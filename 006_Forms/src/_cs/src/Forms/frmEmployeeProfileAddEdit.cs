@@ -216,7 +216,7 @@ namespace Velsabex.Forms
         private void BindDataControls()
         {
             lkpArea.Properties.DataSource = dtArea;
-            if (dtPosition != null) Functions.FillComboBox(ref cbxPosition, "Value", dtPosition.Rows);
+            if (dtPosition != null) Common.Utils.Controls.FillComboBox(ref cbxPosition, "Value", dtPosition.Rows);
 
             txtName.DataBindings.Add("Text", dtRecord, "Name");
             txtAddress.DataBindings.Add("Text", dtRecord, "Address");
@@ -402,7 +402,7 @@ namespace Velsabex.Forms
         private void ReceivePositionListDataChanged(DataTable changedData, string action)
         {
             dtPosition = changedData;
-            if (dtPosition != null) Functions.FillComboBox(ref cbxPosition, "Value", dtPosition.Rows);
+            if (dtPosition != null) Common.Utils.Controls.FillComboBox(ref cbxPosition, "Value", dtPosition.Rows);
         }
 
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.OleDb;
 using Common;
 using Common.Utils;
-using Common.SharedVariables;
 using DataAccess;
 using DataAccess.Generic;
 

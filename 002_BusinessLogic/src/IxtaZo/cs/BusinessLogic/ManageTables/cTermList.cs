@@ -5,8 +5,7 @@ using System.Data.OleDb;
 using DataAccess;
 using DataAccess.Generic;
 using Common.Utils;
-using Common.SharedVariables;
-using Common.Utils.Validators;
+using Common;
 namespace BusinessLogic
 {
     public class TermList
