@@ -315,10 +315,13 @@ namespace Velsabex.Forms
                 {
                     if (EventRowChanged != null) EventRowChanged(drRowChanged, "edit");
 
+                    if (lPK == Common.SharedVariables.CurrentUserInfo.UserPK)
+                    {
                     Common.SharedVariables.CurrentUserInfo.EncodedUsername = drRowChanged["UserName"].ToString();
                     Common.SharedVariables.CurrentUserInfo.EncodedPassword = drRowChanged["Password"].ToString();
                     Common.SharedVariables.CurrentUserInfo.UserName = txtUserName.Text;
                     Common.SharedVariables.CurrentUserInfo.FullName = drRowChanged["FullName"].ToString();
+                    }
                 }
                 Close();
             }

@@ -43,6 +43,39 @@ namespace Velsabex.Forms
                 case "frmAmortizationSchedList":
                     form = new frmAmortizationSchedList();
                     break;
+                case "frmArea":
+                    form = new frmArea();
+                    break;
+                case "frmEmployeeProfile":
+                    form = new frmEmployeeProfile();
+                    break;
+                case "frmUsers":
+                    form = new frmUsers();
+                    break;
+                case "frmCollateralType":
+                    form = new frmCollateralType();
+                    break;
+                case "frmTermsList":
+                    form = new frmTermsList();
+                    break;
+                case "frmCompanyProfile":
+                    form = new frmCompanyProfile();
+                    break;
+                case "frmPopupListBank":
+                    form = new frmPopupList { strRecordType = "Bank" };
+                    break;
+                case "frmPopupListLivingStatus":
+                    form = new frmPopupList { strRecordType = "Living Status" };
+                    break;
+                case "frmPopupListBusinessType":
+                    form = new frmPopupList { strRecordType = "Business Type" };
+                    break;
+                case "frmPopupListEmployeePosition":
+                    form = new frmPopupList { strRecordType = "Employee Position" };
+                    break;
+                case "frmPopupListReferenceType":
+                    form = new frmPopupList { strRecordType = "Reference Type" };
+                    break;
             }
             if (form == null) return;
 
