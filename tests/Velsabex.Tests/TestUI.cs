@@ -165,18 +165,22 @@ namespace Velsabex.Tests
             stepTimer.Start();
         }
 
+        private static readonly HashSet<Form> answered = new HashSet<Form>();
+
         private static void AnswerMessageBoxes()
         {
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
             {
                 if (!box.Visible) continue;
                 FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                if (answered.Add(box)) Messages.Add(text != null ? (string)text.GetValue(box) : box.Text);
                 Button[] buttons = box.Controls.OfType<Button>().ToArray();
                 Button button = buttons.FirstOrDefault(b => b.DialogResult == Answer)
                     ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK)
                     ?? buttons.First();
-                button.PerformClick();
+                // a box shown by a background worker is clicked on its own thread
+                if (box.InvokeRequired) box.BeginInvoke(new MethodInvoker(button.PerformClick));
+                else button.PerformClick();
             }
         }
     }

@@ -61,6 +61,12 @@ namespace Velsabex.Forms
                 case "frmCompanyProfile":
                     form = new frmCompanyProfile();
                     break;
+                case "frmCustomerProfile":
+                    form = new frmCustomerProfile();
+                    break;
+                case "frmNewLoan":
+                    form = new frmNewLoan();
+                    break;
                 case "frmPopupListBank":
                     form = new frmPopupList { strRecordType = "Bank" };
                     break;
