@@ -170,7 +170,7 @@ namespace Velsabex.Tests
             Type(Find<TextBox>(form, "txtCompanyName"), "Mine");
             Find<Button>(form, "btnSave").Focus();
             Find<Button>(form, "btnSave").PerformClick();
-            Until(() => Find<TextBox>(form, "txtCompanyName").Text == "Changed Elsewhere");
+            Until(() => Ready(form) && "Changed Elsewhere".Equals(Field<DataTable>(form, "dtRecord").Rows[0]["CompanyName"]));
 
             Assert.Contains(Messages, m => m.StartsWith("Some changes made by other user"));
             Assert.Equal(new[] { "Changed Elsewhere" }, Values("SELECT [CompanyName] FROM tb_CompanyProfile"));

@@ -25,6 +25,8 @@ namespace Velsabex.Forms
             menu.MdiParent = this;
             menu.ActionPerformed += new ActionPerformedHandler(menu_ActionPerformed);
             menu.Show();
+
+            mnuMain.Visible = Common.SharedVariables.AppSettings.IsWorkOffline;
         }
 
         private void menu_ActionPerformed(string action)
@@ -97,6 +99,56 @@ namespace Velsabex.Forms
         private void frmMain_ReceiveProgress(int progress)
         {
             pbStatus.Value = Math.Max(pbStatus.Minimum, Math.Min(pbStatus.Maximum, progress));
+        }
+
+        #endregion
+
+        #region Work Offline
+
+        /// <summary>
+        /// Copies the work done offline into the live database, then works online with a new login
+        /// </summary>
+        private void mnuSynchronize_Click(object sender, EventArgs e)
+        {
+            bool synchronized = false;
+            string reason = string.Empty;
+            Common.SharedVariables.AppSettings.DBConnectionString = Common.SharedVariables.AppSettings.LiveConnectionString;
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                synchronized = BusinessLogic.Syncronizer.SyncronizeOfflineData();
+            }
+            catch (Common.Utils.MyException ex)
+            {
+                reason = (ex.UnexpectedException ?? ex).Message;
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+
+            if (!synchronized)
+            {
+                Common.SharedVariables.AppSettings.DBConnectionString = Common.SharedVariables.AppSettings.CacheConnectionString;
+                MessageBox.Show("The work done offline was not synchronized; the program keeps working offline.\r\n\r\nReason: " + reason, "Synchronization Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            Common.SharedVariables.AppSettings.IsWorkOffline = false;
+            DataAccess.Generic.Config.ConnectionString = Common.SharedVariables.AppSettings.DBConnectionString;
+            mnuMain.Visible = false;
+            foreach (Form form in this.MdiChildren)
+            {
+                if (form != menu) form.Close(); // they show the records of the cache
+            }
+            MessageBox.Show("The work done offline is now in the live database, and the program works online.\r\n\r\nPlease log in to the live database.", "Synchronization Completed", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+            if (new frmLogin().ShowDialog() != DialogResult.OK)
+            {
+                this.Close();
+                return;
+            }
+            this.Text = Common.SharedVariables.AppSettings.AppTitle + " - " + Common.SharedVariables.CurrentUserInfo.FullName;
         }
 
         #endregion

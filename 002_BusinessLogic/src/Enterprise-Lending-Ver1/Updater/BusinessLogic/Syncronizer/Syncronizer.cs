@@ -56,17 +56,28 @@ namespace BusinessLogic
                             cmdInsert       = RecordsetHelper.CreateInsertCommand(ref tmp, tableName);
 							cmdInsert.Connection  = dataConn;
 							cmdInsert.Transaction = transaction;
+							string insertSQL = cmdInsert.CommandText;
+							string updateSQL = RecordsetHelper.CreateUpdateCommand(ref tmp, tableName, "WHERE [PK]=@PK").CommandText;
                             
                             foreach (DataRow drValue in tmp.Rows) // loop into each table record
 							{
+                                // A live row changed offline (OfflineAction 2) is updated there, keeping its keys.
+                                bool isEdit = Convert.ToInt32(drValue["OfflineAction"]) == 2
+                                    && QuickDataAccess.GetRecordCount(tableName, " WHERE [PK]=" + drValue["PK"]) > 0;
+                                cmdInsert.CommandText = isEdit ? updateSQL : insertSQL;
+
                                 for (int i = 0; i < tmp.Columns.Count; ++i) // loop into each table field
                                 {
 
                                     paramName = tmp.Columns[i].ColumnName;
 
+                                    if (isEdit && paramName != "ConcurrencyId" && paramName != "OfflineAction")
+                                    {
+                                        cmdInsert.Parameters["@" + paramName].Value = drValue[paramName];
+                                    }
                                     // If right now, the declared parameter is PK, we have to generate a new PK to place in
                                     // our command so that different system can have the same syncronizefeature.
-                                    if (paramName == "PK")
+                                    else if (paramName == "PK")
                                     {
                                         cmdInsert.Parameters["@" + paramName].Value = QuickDataAccess.GeneratePK(tableName);
                                     }
@@ -133,6 +144,15 @@ namespace BusinessLogic
 					if (ret > 0)
 					{
 						transaction.Commit();
+
+						// The cache's work is live now: mark it done, so that a next run does not repeat it.
+						OleDbCommand cmdCacheDone = new OleDbCommand("DELETE * FROM tb_ToDoSQL", cacheConn);
+						cmdCacheDone.ExecuteNonQuery();
+						foreach (DataRow drTableName in tableList.Rows)
+						{
+							cmdCacheDone.CommandText = "UPDATE [" + drTableName["TableName"] + "] SET [OfflineAction]=0 WHERE [OfflineAction] IN (1,2)";
+							cmdCacheDone.ExecuteNonQuery();
+						}
 					}
 					
 					if (tmp != null)
