@@ -193,6 +193,8 @@ namespace DevExpress.XtraGrid
 	public class GridControl : UserControl, ISupportInitialize
 	{
 		private readonly DataGridView grid = new DataGridView();
+		private readonly NewItemGrid newItemRow = new NewItemGrid();
+		private readonly Panel newItemBox = new Panel();
 		private readonly Panel footer = new Panel();
 		private readonly ControlNavigator navigator;
 		private readonly RepositoryItemCollection repositoryItems = new RepositoryItemCollection();
@@ -212,6 +214,7 @@ namespace DevExpress.XtraGrid
 			footer.Paint += PaintFooter;
 			grid.Dock = DockStyle.Fill;
 			grid.AutoGenerateColumns = false;
+			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = false;
 			grid.AllowUserToResizeRows = false;
 			grid.MultiSelect = false;
@@ -220,6 +223,7 @@ namespace DevExpress.XtraGrid
 			grid.RowHeadersWidth = 24;
 			grid.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
 			grid.DoubleClick += delegate(object sender, EventArgs e) { OnDoubleClick(e); };
+			grid.MouseDown += TakeFocus;
 			grid.CurrentCellChanged += GridCurrentCellChanged;
 			grid.CellClick += GridCellClick;
 			grid.CellFormatting += GridCellFormatting;
@@ -230,8 +234,39 @@ namespace DevExpress.XtraGrid
 			grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
 			grid.Leave += delegate { EndEdit(); };
 			grid.Scroll += delegate { footer.Invalidate(); };
-			grid.ColumnWidthChanged += delegate { footer.Invalidate(); };
+			grid.ColumnWidthChanged += delegate
+			{
+				footer.Invalidate();
+				SizeNewItemRow();
+			};
+			newItemBox.Dock = DockStyle.Bottom;
+			newItemBox.Visible = false;
+			newItemBox.Controls.Add(newItemRow);
+			newItemRow.Dock = DockStyle.Fill;
+			newItemRow.AllowUserToAddRows = false;
+			newItemRow.AllowUserToDeleteRows = false;
+			newItemRow.AllowUserToResizeRows = false;
+			newItemRow.ColumnHeadersVisible = false;
+			newItemRow.ScrollBars = ScrollBars.None;
+			newItemRow.BackgroundColor = SystemColors.Window;
+			newItemRow.BorderStyle = BorderStyle.None;
+			newItemRow.RowHeadersWidth = grid.RowHeadersWidth;
+			newItemRow.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+			newItemRow.MouseDown += TakeFocus;
+			newItemRow.CellFormatting += GridCellFormatting;
+			newItemRow.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+			newItemRow.Enter += delegate
+			{
+				if (View != null) View.GridFocusChanged(ColumnView.NewItemRowHandle);
+			};
+			newItemRow.Leave += delegate
+			{
+				AddNewItem();
+				newItemRow.ClearSelection();
+			};
+			newItemRow.RowDone += delegate { AddNewItem(); };
 			Controls.Add(grid);
+			Controls.Add(newItemBox);
 			Controls.Add(footer);
 			Controls.Add(navigator);
 			Size = new Size(400, 200);
@@ -308,7 +343,7 @@ namespace DevExpress.XtraGrid
 			GridOptionsView options = gridView != null ? gridView.OptionsView : new GridOptionsView();
 			rebuilding = true;
 			grid.CancelEdit();
-			grid.AllowUserToAddRows = false;
+			newItemRow.CancelEdit();
 			grid.DataSource = null;
 			grid.Columns.Clear();
 			view.Bind(dataSource);
@@ -326,8 +361,21 @@ namespace DevExpress.XtraGrid
 				: (options.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None);
 			grid.SelectionMode = editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
 			grid.DataSource = view.Rows;
-			// Only a bound grid gets the new item row: Mono's grid keeps a half-added unbound one across rebinding.
-			grid.AllowUserToAddRows = view.Rows != null && options.NewItemRowPosition == NewItemRowPosition.Bottom;
+			newItemRow.Rows.Clear();
+			newItemRow.Columns.Clear();
+			foreach (GridColumn column in view.ShownColumns())
+			{
+				DataGridViewColumn newColumn = CreateColumn(column);
+				DataColumn data = view.Rows != null ? view.Rows.Table.Columns[column.FieldName] : null;
+				if (data != null) newColumn.ValueType = data.DataType;
+				newItemRow.Columns.Add(newColumn);
+			}
+			newItemRow.RowHeadersVisible = options.ShowIndicator;
+			newItemRow.CellBorderStyle = grid.CellBorderStyle;
+			if (newItemRow.Columns.Count > 0) newItemRow.Rows.Add();
+			newItemBox.Visible = editable && view.Rows != null && options.NewItemRowPosition == NewItemRowPosition.Bottom;
+			newItemRow.ClearSelection();
+			SizeNewItemRow();
 			footer.Visible = options.ShowFooter;
 			navigator.Rebuild();
 			rebuilding = false;
@@ -414,7 +462,8 @@ namespace DevExpress.XtraGrid
 		{
 			try
 			{
-				grid.EndEdit();
+				// LeaveControl: the grid does not take the focus back.
+				grid.EndEdit(DataGridViewDataErrorContexts.LeaveControl);
 				CurrencyManager manager = Manager();
 				if (manager != null) manager.EndCurrentEdit();
 			}
@@ -427,6 +476,41 @@ namespace DevExpress.XtraGrid
 			}
 		}
 
+		// Adds what was typed into the new item row to the DataTable as a new row and empties the new item row.
+		private void AddNewItem()
+		{
+			newItemRow.EndEdit(DataGridViewDataErrorContexts.LeaveControl);
+			DataView rows = View != null ? View.Rows : null;
+			if (rows == null || newItemRow.Rows.Count == 0) return;
+			DataRow row = rows.Table.NewRow();
+			bool typed = false;
+			try
+			{
+				foreach (DataGridViewCell cell in newItemRow.Rows[0].Cells)
+				{
+					string field = newItemRow.Columns[cell.ColumnIndex].DataPropertyName;
+					if (cell.Value == null || cell.Value is DBNull || "".Equals(cell.Value) || !rows.Table.Columns.Contains(field)) continue;
+					row[field] = cell.Value;
+					typed = true;
+				}
+				if (!typed) return;
+				rows.Table.Rows.Add(row);
+			}
+			catch (Exception ex) when (ex is ArgumentException || ex is DataException)
+			{
+				MessageBox.Show(ex.Message, "New Row", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			foreach (DataGridViewCell cell in newItemRow.Rows[0].Cells) cell.Value = null;
+		}
+
+		// Gives the new item row the widths of the grid's columns and the height of one row.
+		private void SizeNewItemRow()
+		{
+			for (int i = 0; i < newItemRow.Columns.Count && i < grid.Columns.Count; i++) newItemRow.Columns[i].Width = grid.Columns[i].Width;
+			if (newItemRow.Rows.Count > 0) newItemBox.Height = newItemRow.Rows[0].Height + 1;
+		}
+
 		private void CancelEdit()
 		{
 			grid.CancelEdit();
@@ -437,6 +521,13 @@ namespace DevExpress.XtraGrid
 		private CurrencyManager Manager()
 		{
 			return grid.DataSource != null && grid.BindingContext != null ? grid.BindingContext[grid.DataSource] as CurrencyManager : null;
+		}
+
+		// Mono's grid that lost the focus while editing a cell does not take it back when clicked.
+		private static void TakeFocus(object sender, MouseEventArgs e)
+		{
+			Control control = (Control)sender;
+			if (!control.Focused) control.Focus();
 		}
 
 		private void GridCurrentCellChanged(object sender, EventArgs e)
@@ -460,7 +551,8 @@ namespace DevExpress.XtraGrid
 		// Shows a cell with its column's DisplayFormat, or else its ColumnEdit's DisplayFormat; a lookup cell shows its DisplayMember.
 		private void GridCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
-			GridColumn column = e.ColumnIndex >= 0 ? grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+			DataGridView owner = (DataGridView)sender;
+			GridColumn column = e.ColumnIndex >= 0 ? owner.Columns[e.ColumnIndex].Tag as GridColumn : null;
 			if (column == null || e.Value == null || e.Value is DBNull) return;
 			RepositoryItemLookUpEdit lookUp = column.ColumnEdit as RepositoryItemLookUpEdit;
 			if (lookUp != null)
@@ -468,7 +560,7 @@ namespace DevExpress.XtraGrid
 				e.Value = lookUp.DisplayText(e.Value);
 				e.FormattingApplied = true;
 			}
-			if (!(grid.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
+			if (!(owner.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)) return;
 			FormatInfo format = column.DisplayFormat.IsSet ? column.DisplayFormat : null;
 			if (format == null && column.ColumnEdit != null && column.ColumnEdit.DisplayFormat.IsSet) format = column.ColumnEdit.DisplayFormat;
 			if (format == null) return;
@@ -487,6 +579,26 @@ namespace DevExpress.XtraGrid
 				bounds = new Rectangle(bounds.Left + 2, 1, bounds.Width - 4, footer.Height - 1);
 				TextRenderer.DrawText(e.Graphics, column.SummaryText, Font, bounds, ForeColor,
 					TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+			}
+		}
+
+		// The new item row (NewItemRowPosition.Bottom), a one-row grid in a box under the rows: Mono's grid cannot add rows to
+		// a bound list itself (entering its new row adds an empty row first). Tab or Enter at the end of the row raises RowDone.
+		private class NewItemGrid : DataGridView
+		{
+			internal event EventHandler RowDone;
+
+			protected override bool ProcessDialogKey(Keys keyData)
+			{
+				bool atEnd = CurrentCell != null && CurrentCell.ColumnIndex == Columns.Count - 1;
+				if ((keyData == Keys.Enter || (keyData == Keys.Tab && atEnd)) && RowDone != null)
+				{
+					EndEdit();
+					RowDone(this, EventArgs.Empty);
+					if (Columns.Count > 0 && Rows.Count > 0) CurrentCell = Rows[0].Cells[0];
+					return true;
+				}
+				return base.ProcessDialogKey(keyData);
 			}
 		}
 
