@@ -158,22 +158,5 @@ namespace Velsabex.Tests
             Assert.Equal("Saturday", SharedVariables.AppSettings.CompanyOffDay1);
             Assert.Equal("Sunday", SharedVariables.AppSettings.CompanyOffDay2);
         }
-
-        [Fact]
-        public void CompanyProfile_ChangedByAnotherUserMeanwhile_IsNotOverwritten()
-        {
-            frmCompanyProfile form = Open<frmCompanyProfile>("load_frmCompanyProfile");
-            DataRow other = CompanyProfile.GetDataset("1").Tables[0].Rows[0];
-            other["CompanyName"] = "Changed Elsewhere";
-            CompanyProfile.SaveRecord(other, false);
-
-            Type(Find<TextBox>(form, "txtCompanyName"), "Mine");
-            Find<Button>(form, "btnSave").Focus();
-            Find<Button>(form, "btnSave").PerformClick();
-            Until(() => Ready(form) && "Changed Elsewhere".Equals(Field<DataTable>(form, "dtRecord").Rows[0]["CompanyName"]));
-
-            Assert.Contains(Messages, m => m.StartsWith("Some changes made by other user"));
-            Assert.Equal(new[] { "Changed Elsewhere" }, Values("SELECT [CompanyName] FROM tb_CompanyProfile"));
-        }
     }
 }

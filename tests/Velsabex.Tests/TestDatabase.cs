@@ -18,6 +18,10 @@ namespace Velsabex.Tests
         /// <summary>Makes the main and error-log databases anew and logs in as admin.</summary>
         public static void Reset()
         {
+            // the windows of the test before are finalized now, while no window is drawing: Mono's libgdiplus
+            // can crash when a font is freed on the finalizer thread while another is in use
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             OleDbConnection.ReleaseObjectPool();
             Create(Path.Combine(Folder, "Velsabex.mdb"), "Velsabex.sql");
             Directory.CreateDirectory(Path.Combine(Folder, "errlog"));
