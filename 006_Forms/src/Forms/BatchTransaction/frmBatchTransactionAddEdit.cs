@@ -380,6 +380,7 @@ namespace Velsabex.Forms
 
                 if (isCurrencyLost)
                 {
+                    UnBindDataControls();
                     DownloadRecords();
                 }
                 if (isSavingSuccess)
@@ -415,19 +416,19 @@ namespace Velsabex.Forms
                 if (cbxCollector.Text.ToString().Equals(""))
                 {
                     lblErrorInfo.Text = "Please select a collector.";
-                    errpRequireInput.SetError(lkpCollector, lblErrorInfo.Text);
+                    errpRequireInput.SetError(cbxCollector, lblErrorInfo.Text);
 
                     tabRecord.SelectedTab = tpGeneral;
-                    lkpCollector.Focus();
+                    cbxCollector.Focus();
                     return;
                 }
                 if (cbxReceiveBy.Text.ToString().Equals(""))
                 {
                     lblErrorInfo.Text = "Please select a receiver.";
-                    errpRequireInput.SetError(lkpReceiveBy, lblErrorInfo.Text);
+                    errpRequireInput.SetError(cbxReceiveBy, lblErrorInfo.Text);
 
                     tabRecord.SelectedTab = tpGeneral;
-                    lkpReceiveBy.Focus();
+                    cbxReceiveBy.Focus();
                     return;
                 }
                 if (lkpArea.EditValue.ToString().Equals(""))
@@ -565,6 +566,7 @@ namespace Velsabex.Forms
                 {
                     try
                     {
+                        dtRecord.Rows[0]["TransactionType"] = cbxTransactionType.Text;
                         if (cbxTransactionType.Text == "Dicount" || cbxTransactionType.Text == "Payment")
                         {
                             cbxEffectOnBalance.Text = "-";

@@ -69,6 +69,15 @@ namespace Velsabex.Forms
                 case "frmNewLoan":
                     form = new frmNewLoan();
                     break;
+                case "frmLoan":
+                    form = new frmLoan();
+                    break;
+                case "frmTransaction":
+                    form = new frmTransaction();
+                    break;
+                case "frmBatchTransaction":
+                    form = new frmBatchTransaction();
+                    break;
                 case "frmPopupListBank":
                     form = new frmPopupList { strRecordType = "Bank" };
                     break;

@@ -166,6 +166,9 @@ namespace Velsabex.Forms
             gcOtherFee.DataSource = dtRecordDOtherFee;
             gcList.DataSource = dtLedger;
 
+            foreach (Control ctrl in tpGeneral.Controls) ctrl.DataBindings.Clear();
+            foreach (Control ctrl in tpOthers.Controls) ctrl.DataBindings.Clear();
+            collateralControl.DataBindings.Clear();
             txtAcctNo.DataBindings.Add("Text", dtRecord, "ClientAccountNo");
             txtCustomerName.DataBindings.Add("Text", dtRecord, "ClientName");
             txtLoanType.DataBindings.Add("Text", dtRecord, "LoanType");
@@ -374,6 +377,7 @@ namespace Velsabex.Forms
 
         private void CalculateInterestAndAmort()
         {
+            if (ldDownload.Visible) return;
             
             double dblLoanTerms = 0;
             double dblInterest = 0;

@@ -186,6 +186,8 @@ namespace Velsabex.Forms
                 Common.Utils.Controls.FillComboBox(ref cbxBankName, "Value", dtBankList.Rows);
 
             //BIND COMMON CONTROLS
+            foreach (Control ctrl in tpGeneral.Controls) ctrl.DataBindings.Clear();
+            foreach (Control ctrl in tpOthers.Controls) ctrl.DataBindings.Clear();
             txtTransactionNo.DataBindings.Add("Text", dtRecord, "TransactionNo");
             txtBatchTransactionNo.DataBindings.Add("Text", dtRecord, "BatchTransactionNo");
             dtpTransDate.DataBindings.Add("Value", dtRecord, "Date", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -537,6 +539,7 @@ namespace Velsabex.Forms
             {
                 try
                 {
+                    dtRecord.Rows[0]["TransactionType"] = cbxTransactionType.Text;
                     if (cbxTransactionType.Text == "Dicount" || cbxTransactionType.Text=="Payment")
                     {
                         cbxEffectOnBalance.Text = "-";

@@ -350,13 +350,6 @@ namespace BusinessLogic
 							objTB2.WhereClause = "WHERE PK=" + drDataRecord["PK"];
 
                             //
-                            // si nka currect badk data: ma-gawas like mao ning transaction no
-                            // Temp-seq_no
-                            // 
-                            if (SharedVariables.AppSettings.IsWorkOffline) drNewRecord["TransactionNo"] = QuickDataAccess.GenerateId("tb_LoanDetailsTransaction", "TEMPTRN");
-                            else drNewRecord["TransactionNo"] = QuickDataAccess.GenerateId("tb_LoanDetailsTransaction", "TRN" + System.DateTime.Now.ToString("yyyyMM"));
-
-                            //
                             // Nextdate nga blockhead ca motubo ug saturday
                             //
                             drNewRecord["Date"] = drRecord["Date"];

@@ -1,0 +1,397 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+using Velsabex.Classes;
+using Common;
+
+namespace Velsabex.Forms
+{
+    public partial class frmLoanDetailsCollateralAE : BaseComponents._BaseFormQuickForm
+    {
+        public long lPK = 0;
+        public long lLoanFK = 0;
+        public long lCustomerFK = 0;
+
+        private DataTable dtRecord = null;
+        private DataTable dtRecordDetails = null;
+        private DataTable dtCollateralType = null;
+        private DataTable dtCollateralTypeDetails = null;
+        private DataRow drRowChanged = null;
+
+        public delegate void EventRowChangedHandler(DataRow changedRow, string action);
+        public event EventRowChangedHandler EventRowChanged;
+
+        public frmLoanDetailsCollateralAE()
+        {
+            InitializeComponent();
+        }
+
+        private void frmLoanDetailsCollateralAE_Load(object sender, EventArgs e)
+        {
+            if (lPK == 0)
+            {
+                this.FormState = FormStateEnum.NEW;
+            }
+            else
+            {
+                this.FormState = FormStateEnum.EDIT;
+            }
+
+            this.Show();
+            DownloadRecords();
+        }
+
+        private void txtCollateralName_TextChanged(object sender, EventArgs e)
+        {
+            if (this.FormState == FormStateEnum.NEW)
+            {
+                this.Text = String.Format("{0} Collateral - {1}", "New", this.txtCollateralName.Text);
+            }
+            else
+            {
+                this.Text = String.Format("{0} Collateral - {1}", "Edit", this.txtCollateralName.Text);
+            }
+        }
+
+        #region "Download Records"
+        private void DownloadRecordsStart()
+        {
+            tabRecord.Enabled = false;
+            btnSave.Enabled = false;
+
+            ctrlCover.Parent = this;
+            ctrlCover.BackColor = Color.White;
+            ctrlCover.BringToFront();
+            ctrlCover.Dock = DockStyle.Fill;
+            ctrlCover.Visible = true;
+
+            ldDownload.Parent = this;
+            ldDownload.BringToFront();
+            ldDownload.Top = (this.Height - ldDownload.Height) / 2;
+            ldDownload.Left = (this.Width - ldDownload.Width) / 2;
+            ldDownload.Visible = true;
+        }
+
+        private void DownloadRecordsEnd()
+        {
+            ldDownload.Visible = false;
+            ctrlCover.Visible = false;
+            ctrlCover.Dock = DockStyle.None;
+
+            tabRecord.Enabled = true;
+            btnSave.Enabled = true;
+        }
+
+        private void DownloadRecords()
+        {
+            //Start Windows Controls
+            this.DownloadRecordsStart();
+
+            //Start Thread
+            this.bwDownload.RunWorkerAsync();
+        }
+
+        private void bwDownload_DoWork(object sender, DoWorkEventArgs e)
+        {
+            //Check if connected to DBServer
+            if (Functions.IsConnected() == false)
+            {
+                //Disconnected
+                bwDownload.CancelAsync();
+                return;
+            }
+
+            //Check Session
+            if (Functions.IsSessionOK() == false)
+            {
+                //Session not ok! Already terminated by another login!
+                bwDownload.CancelAsync();
+                return;
+            }
+
+            DataSet ds = null;
+
+            try
+            {
+                if (this.FormState == FormStateEnum.NEW)
+                    ds = BusinessLogic.Collateral.GetDataset("-1");
+                else
+                    ds = BusinessLogic.Collateral.GetDataset(lPK.ToString());
+
+                dtCollateralType = BusinessLogic.Instant.GetDataTable("tb_CollateralType ORDER BY [CollateralTypeName] ASC");
+                dtCollateralTypeDetails = BusinessLogic.Instant.GetDataTable("tb_CollateralTypeDetails ORDER BY [SortNo] ASC");
+            }
+            catch (Common.Utils.MyException ex)
+            {
+
+                if (ex.UnexpectedException == null)
+                {
+                    MessageBox.Show(ex.Message, "Downloading Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show(ex.GetLastSavedErrorMsg(), "Downloading Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+
+                bwDownload.CancelAsync();
+                return;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+
+            LoadRecordInfo(ds);
+        }
+
+        private delegate void LoadRecordInfoDataHandler(object objDataSource);
+        public void LoadRecordInfo(Object objDataSource)
+        {
+            if (this.InvokeRequired)
+            {
+                LoadRecordInfoDataHandler d = new LoadRecordInfoDataHandler(LoadRecordInfo);
+                this.Invoke(d, new object[] { objDataSource });
+            }
+            else
+            {
+                dtRecord = ((DataSet)objDataSource).Tables[0];
+                if (this.FormState == FormStateEnum.NEW)
+                {
+                    DataRow dr = dtRecord.NewRow();
+                    dr["LoanFK"] = lLoanFK;
+                    dtRecord.Rows.Add(dr);
+                }
+
+                dtRecordDetails = ((DataSet)objDataSource).Tables[1];
+                BindDataControls();
+            }
+        }
+
+        private void BindDataControls()
+        {
+            lkpCollateralType.Properties.DataSource = dtCollateralType;
+
+            gcList.DataSource = dtRecordDetails;
+
+            txtCollateralName.DataBindings.Clear();
+            lkpCollateralType.DataBindings.Clear();
+            txtEnteredBy.DataBindings.Clear();
+            txtDateEntered.DataBindings.Clear();
+            txtLastModifiedBy.DataBindings.Clear();
+            txtDateModified.DataBindings.Clear();
+
+            txtCollateralName.DataBindings.Add("Text", dtRecord, "CollateralName");
+            lkpCollateralType.DataBindings.Add("EditValue", dtRecord, "CollateralTypeFK");
+
+            txtEnteredBy.DataBindings.Add("Text", dtRecord, "EnteredBy");
+            txtDateEntered.DataBindings.Add("Text", dtRecord, "DateEntered");
+            txtLastModifiedBy.DataBindings.Add("Text", dtRecord, "ModifiedBy");
+            txtDateModified.DataBindings.Add("Text", dtRecord, "DateModified");
+        }
+
+        private void bwDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            this.DownloadRecordsEnd();
+        }
+        #endregion
+
+        #region "Save Records"
+
+        private void SaveRecordsStart()
+        {
+            tabRecord.Enabled = false;
+            btnSave.Enabled = false;
+
+            ctrlCover.Parent = this;
+            ctrlCover.BackColor = Color.White;
+            ctrlCover.BringToFront();
+            ctrlCover.Dock = DockStyle.Fill;
+            ctrlCover.Visible = true;
+
+            ldSave.Parent = this;
+            ldSave.BringToFront();
+            ldSave.Top = (this.Height - ldSave.Height) / 2;
+            ldSave.Left = (this.Width - ldSave.Width) / 2;
+            ldSave.Visible = true;
+        }
+
+        private void SaveRecordsEnd()
+        {
+            ldSave.Visible = false;
+            ctrlCover.Visible = false;
+            ctrlCover.Dock = DockStyle.None;
+
+            tabRecord.Enabled = true;
+            btnSave.Enabled = true;
+        }
+
+        private void SaveRecords()
+        {
+            //Start Windows Controls
+            this.SaveRecordsStart();
+
+            //Start Thread
+            this.bwSaveRecord.RunWorkerAsync();
+        }
+
+        bool isSavingSuccess = false;
+        bool isCurrencyLost = false;
+        private void bwSaveRecord_DoWork(object sender, DoWorkEventArgs e)
+        {
+            isSavingSuccess = false;
+            isCurrencyLost = false;
+
+            //Check if connected to DBServer
+            if (Functions.IsConnected() == false)
+            {
+                //Disconnected
+                bwSaveRecord.CancelAsync();
+                return;
+            }
+
+            //Check Session
+            if (Functions.IsSessionOK() == false)
+            {
+                //Session not ok! Already terminated by another login!
+                bwSaveRecord.CancelAsync();
+                return;
+            }
+
+            if (this.FormState == FormStateEnum.EDIT)
+            {
+                //Check if record still exists
+                if (Functions.IsRecordExist(this.lPK.ToString(), "PK", "tb_LoanDetailsCollateral") == false)
+                {
+                    MessageBox.Show("The selected record is no longer exist.", "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    bwSaveRecord.CancelAsync();
+                    return;
+                }
+
+                //Check if currency lost
+                if (Functions.IsRecordExist(dtRecord.Rows[0]["ConcurrencyId"].ToString(), "ConcurrencyId", "tb_LoanDetailsCollateral") == false)
+                {
+                    MessageBox.Show("Some changes made by other user has been detected.\r\nClick 'OK' to view the new changes.", "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.isCurrencyLost = true;
+                    bwSaveRecord.CancelAsync();
+                    return;
+                }
+            }
+
+            DataRow dr = dtRecord.Rows[0];
+
+            try
+            {
+                if (this.FormState == FormStateEnum.NEW)
+                {
+                    BusinessLogic.Collateral.SaveRecord(dr, dtRecordDetails, true);
+                }
+                else
+                {
+                    BusinessLogic.Collateral.SaveRecord(dr, dtRecordDetails, false);
+                }
+            }
+            catch (Common.Utils.MyException ex)
+            {
+
+                if (ex.UnexpectedException == null)
+                {
+                    MessageBox.Show(ex.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show(ex.GetLastSavedErrorMsg(), "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+
+                bwSaveRecord.CancelAsync();
+                return;
+            }
+
+
+            isSavingSuccess = true;
+            drRowChanged = dtRecord.Rows[0];
+        }
+
+        private void bwSaveRecord_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            this.SaveRecordsEnd();
+
+            if (isCurrencyLost)
+            {
+                DownloadRecords();
+            }
+
+            if (isSavingSuccess)
+            {
+                if (this.FormState == FormStateEnum.NEW)
+                {
+                    if (EventRowChanged != null)
+                        EventRowChanged(drRowChanged, "new");
+                }
+                else if (this.FormState == FormStateEnum.EDIT)
+                {
+                    if (EventRowChanged != null)
+                        EventRowChanged(drRowChanged, "edit");
+                }
+                this.Close();
+            }
+        }
+        #endregion
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            errpRequireInput.Clear();
+            lblErrorInfo.Text = "";
+
+            if (this.txtCollateralName.Text == "")
+            {
+                lblErrorInfo.Text = "Please enter collateral name.";
+                errpRequireInput.SetError(txtCollateralName, lblErrorInfo.Text);
+                tabRecord.SelectedTab = tpGeneral;
+                txtCollateralName.Focus();
+            }
+            else
+            {
+                SaveRecords();
+            }
+        }
+
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            gvList.DeleteRow(gvList.FocusedRowHandle);
+        }
+
+        private void lkpCollateralType_EditValueChanged(object sender, EventArgs e)
+        {
+            if (ldDownload.Visible) return;
+
+            //The chosen type starts the detail lines from its titles
+            DataRow[] drType = dtCollateralType.Select("PK=" + Common.Utils.Number.GetInt(lkpCollateralType.EditValue));
+            if (drType.Length == 0) return;
+
+            dtRecord.Rows[0]["CollateralTypeFK"] = drType[0]["PK"];
+            dtRecord.Rows[0]["CollateralType"] = drType[0]["CollateralTypeName"];
+
+            foreach (DataRow drDetail in dtRecordDetails.Select())
+                drDetail.Delete();
+
+            foreach (DataRow drTitle in dtCollateralTypeDetails.Select("CollateralTypeFK=" + drType[0]["PK"], "SortNo ASC"))
+            {
+                DataRow drDetail = dtRecordDetails.NewRow();
+                drDetail["Title"] = drTitle["Title"];
+                dtRecordDetails.Rows.Add(drDetail);
+            }
+
+            //Show the new detail lines
+            gcList.DataSource = dtRecordDetails;
+        }
+
+    }
+}
