@@ -94,7 +94,18 @@ namespace Velsabex.Tests
         /// <summary>Finds a control of a window by its designer name.</summary>
         public static T Find<T>(Control parent, string name) where T : Control
         {
-            return (T)parent.Controls.Find(name, true).Single();
+            // a window that binds its data from its download worker may change its controls while they are searched
+            for (int tries = 0; ; tries++)
+            {
+                try
+                {
+                    return (T)parent.Controls.Find(name, true).Single();
+                }
+                catch (InvalidOperationException) when (tries < 20)
+                {
+                    Thread.Sleep(50);
+                }
+            }
         }
 
         /// <summary>Finds a field of a window (a component that is not a control, such as a toolbar button).</summary>
@@ -161,7 +172,13 @@ namespace Velsabex.Tests
             answerTimer.Start();
             System.Windows.Forms.Timer stepTimer = new System.Windows.Forms.Timer();
             stepTimer.Interval = 50;
-            stepTimer.Tick += delegate { RunNextStep(); };
+            stepTimer.Tick += delegate
+            {
+                RunNextStep();
+                // a late step leaves its dialogs open: close them, so that the test gets back to report it
+                if (DateTime.Now > stepsDeadline)
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) dialog.Close();
+            };
             stepTimer.Start();
         }
 
