@@ -323,6 +323,12 @@ namespace DevExpress.XtraEditors
 			{
 				if (!showing) EditValue = spin.Value;
 			};
+			// a number typed in is taken once the field is left
+			spin.Leave += delegate
+			{
+				decimal typed;
+				if (decimal.TryParse(spin.Text, out typed) && typed != spin.Value) spin.Value = typed;
+			};
 		}
 
 		public RepositoryItemSpinEdit Properties
