@@ -28,7 +28,12 @@ namespace DevExpress.XtraEditors
 			editor.Dock = DockStyle.Fill;
 			Controls.Add(editor);
 			Size = new Size(100, 20);
-			item.Changed += ApplyProperties;
+			// the editor's buttons are made by the thread that made the editor (see GridControl.Rebuild)
+			item.Changed += delegate
+			{
+				if (InvokeRequired) Invoke(new MethodInvoker(ApplyProperties));
+				else ApplyProperties();
+			};
 		}
 
 		public object EditValue
@@ -139,6 +144,7 @@ namespace DevExpress.XtraEditors
 	{
 		private readonly RepositoryItemLookUpEdit properties;
 		private readonly ComboBox combo;
+		private bool showing;
 
 		public LookUpEdit() : this(new RepositoryItemLookUpEdit(), new ComboBox())
 		{
@@ -156,10 +162,11 @@ namespace DevExpress.XtraEditors
 				FillList();
 				combo.DropDownWidth = Math.Max(combo.Width, Math.Max(1, properties.PopupWidth));
 			};
-			combo.SelectionChangeCommitted += delegate
+			// a row chosen with the mouse or the arrow keys (Mono raises SelectionChangeCommitted for the mouse only)
+			combo.SelectedIndexChanged += delegate
 			{
 				DataRowView row = combo.SelectedItem as DataRowView;
-				if (row != null) EditValue = properties.ValueOf(row);
+				if (row != null && !showing) EditValue = properties.ValueOf(row);
 			};
 		}
 
@@ -191,7 +198,9 @@ namespace DevExpress.XtraEditors
 			{
 				if (properties.Matches((DataRowView)combo.Items[i], EditValue)) index = i;
 			}
+			showing = true;
 			if (combo.SelectedIndex != index) combo.SelectedIndex = index;
+			showing = false;
 		}
 
 		private void FillList()

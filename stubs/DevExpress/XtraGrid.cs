@@ -337,6 +337,13 @@ namespace DevExpress.XtraGrid
 		// Binds the view to DataSource and lays out the inner grid from the view's columns and options.
 		internal void Rebuild()
 		{
+			// A window's download worker may set DataSource: Mono takes a window made on that thread into a queue that
+			// no one reads, so the new item row is made by the thread that made the grid.
+			if (InvokeRequired)
+			{
+				Invoke(new MethodInvoker(Rebuild));
+				return;
+			}
 			ColumnView view = View;
 			if (initializing || view == null) return;
 			GridView gridView = view as GridView;

@@ -231,7 +231,7 @@ namespace Velsabex.Tests
                 Find<CalcEdit>(tr, "calcAmount").EditValue = 150m;
                 Then(() => Loaded(banks = OpenForm<frmPopupList>()), () =>
                 {
-                    AddRow(Rows(banks), "Value", "PNB");
+                    TypeRow(NewItemRow(banks), "PNB");
                     Click(banks, "btnSave");
                 });
                 Click(tr, "btnManageBankList");

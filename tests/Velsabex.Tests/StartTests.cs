@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Common;
 using DevExpress.XtraEditors;
@@ -128,6 +129,58 @@ namespace Velsabex.Tests
             Until(() => Ready(list) && Rows(list).Rows.Count == 0);
             Assert.Equal(0, (int)TestDatabase.Scalar("SELECT COUNT(*) FROM tb_LoanTypeOtherFee"));
             main.Close();
+        }
+
+        /// <summary>
+        /// Three New Loan Type dialogs in a row, opened as the list's New opens them, each of which has its download done
+        /// before it has finished loading (as with a quick database): the fees typed into their new item rows are saved.
+        /// </summary>
+        [Fact]
+        public void LoanTypes_FeesTypedIntoTheNewItemRow_OfThreeDialogsInARow_AreSaved()
+        {
+            foreach (string name in new[] { "Regular", "Weekly", "Monthly" })
+            {
+                frmLoanTypeAddEdit edit = null;
+                Then(() => true, () =>
+                {
+                    edit = new frmLoanTypeAddEdit();
+                    edit.Load += delegate { Thread.Sleep(1000); };
+                    edit.ShowDialog();
+                });
+                Then(() => Ready(edit), () =>
+                {
+                    Find<TextBox>(edit, "txtLoanType").Text = name;
+                    Find<CalcEdit>(edit, "calcInterest").EditValue = 5m;
+                    Find<LookUpEdit>(edit, "lkpInterestTerm").EditValue = 1;
+                    TypeRow(NewItemRow(edit), "1", "Service Fee", "50");
+                    TypeRow(NewItemRow(edit), "2", "Notarial Fee", "100");
+                    Click(edit, "btnSave");
+                });
+                RunSteps();
+                Until(() => !edit.Visible);
+            }
+
+            Assert.Equal(new[] { "Monthly:2", "Regular:2", "Weekly:2" }, DataAccess.Generic.QuickDataAccess.GetDataTable(
+                "SELECT t.LoanType, COUNT(*) AS Fees FROM tb_LoanType t INNER JOIN tb_LoanTypeOtherFee f ON f.LoanTypeFK = t.PK GROUP BY t.LoanType ORDER BY t.LoanType")
+                .Rows.Cast<DataRow>().Select(r => r["LoanType"] + ":" + r["Fees"]));
+        }
+
+        [Fact]
+        public void LoanType_TermChosenWithTheArrowKeys_IsSaved()
+        {
+            frmLoanTypeAddEdit edit = null;
+            Then(() => true, () => (edit = new frmLoanTypeAddEdit()).ShowDialog());
+            Then(() => Ready(edit), () =>
+            {
+                Find<TextBox>(edit, "txtLoanType").Text = "Regular";
+                ComboBox term = Find<LookUpEdit>(edit, "lkpInterestTerm").Controls.OfType<ComboBox>().Single();
+                Press(term, Keys.Down);
+                Press(term, Keys.Down);
+                Click(edit, "btnSave");
+            });
+            RunSteps();
+            Until(() => !edit.Visible);
+            Assert.Equal("Months", TestDatabase.Scalar("SELECT m.TermName FROM tb_LoanType t INNER JOIN tb_Terms m ON m.PK = t.LoanInterestTermFK"));
         }
 
         [Fact]

@@ -108,6 +108,36 @@ namespace Velsabex.Tests
             }
         }
 
+        /// <summary>Presses a key in a control, as the keyboard does.</summary>
+        public static void Press(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>
+        /// The new item row under a window's grid. It must belong to the window's thread: one made by another thread is
+        /// neither drawn nor given the keys.
+        /// </summary>
+        public static DataGridView NewItemRow(Form form, string grid = "gcList")
+        {
+            DataGridView row = Find<Control>(form, grid).Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<DataGridView>()).Single();
+            Xunit.Assert.False(row.InvokeRequired);
+            return row;
+        }
+
+        /// <summary>Types the values into the cells of a grid's first row, as a user does, and ends the row with Enter.</summary>
+        public static void TypeRow(DataGridView grid, params string[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+            {
+                grid.CurrentCell = grid.Rows[0].Cells[i];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = values[i];
+                grid.EndEdit();
+            }
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Keys.Enter });
+        }
+
         /// <summary>Finds a field of a window (a component that is not a control, such as a toolbar button).</summary>
         public static T Field<T>(object form, string name)
         {
