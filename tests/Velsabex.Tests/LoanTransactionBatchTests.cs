@@ -60,6 +60,17 @@ namespace Velsabex.Tests
             return (int)loan["PK"];
         }
 
+        /// <summary>Saturday's batch of the area, by Carl, with a payment of the loan (amortization 20), as the batch window fills it.</summary>
+        private static void NewBatch(int areaFK, int loanFK, decimal amount)
+        {
+            DataSet ds = BatchTransaction.GetDataset("-1");
+            DataRow batch = AddRow(ds.Tables[0], "Date", Saturday, "AreaFK", areaFK, "Collector", "Carl", "ReceivedBy", "Rita",
+                "TransactionType", "Payment", "EffectsOnBalance", "-");
+            AddRow(ds.Tables[1], "LoanFK", loanFK, "Amount", amount, "AmortAmount", 20m, "AmortizationSchedDays", 1,
+                "DateOfIssue", Saturday, "DueDate", Saturday);
+            BatchTransaction.SaveRecord(batch, ds.Tables[1], true);
+        }
+
         private static DataRow Query(string sql)
         {
             return DataAccess.Generic.QuickDataAccess.GetDataTable(sql).Rows[0];
@@ -294,12 +305,7 @@ namespace Velsabex.Tests
         public void BatchTransactions_ChangedKeepTheirTransactionNumbers_AndASecondForTheAreaAndDateIsWarned()
         {
             int market = NewArea("Market", null);
-            int ana = NewLoan("Ana", market, new DateTime(2026, 1, 5));
-            DataSet ds = BatchTransaction.GetDataset("-1");
-            DataRow first = AddRow(ds.Tables[0], "Date", Saturday, "AreaFK", market, "Collector", "Carl", "ReceivedBy", "Rita",
-                "TransactionType", "Payment", "EffectsOnBalance", "-");
-            AddRow(ds.Tables[1], "LoanFK", ana, "Amount", 20m, "AmortizationSchedDays", 1);
-            BatchTransaction.SaveRecord(first, ds.Tables[1], true);
+            NewBatch(market, NewLoan("Ana", market, new DateTime(2026, 1, 5)), 20m);
             object number = Scalar("SELECT [TransactionNo] FROM tb_LoanDetailsTransaction");
             frmMain main = ShowMain();
             frmBatchTransaction list = Open<frmBatchTransaction>(main, "load_frmBatchTransaction");
@@ -327,6 +333,48 @@ namespace Velsabex.Tests
             RunSteps();
 
             Assert.Contains("There is already an entry on the selected date and area.", Messages);
+            main.Close();
+        }
+
+
+        [Fact]
+        public void BatchTransactions_DeletedWithTheirPayments_AndTheLoansBalanceFollows()
+        {
+            int market = NewArea("Market", null);
+            int ana = NewLoan("Ana", market, new DateTime(2026, 1, 5));
+            NewBatch(market, ana, 20m);
+            Assert.Equal(1080m, Query("SELECT * FROM vw_Loan WHERE [PK]=" + ana)["Balance"]);
+            frmMain main = ShowMain();
+            frmBatchTransaction list = Open<frmBatchTransaction>(main, "load_frmBatchTransaction");
+
+            Click(list, "btnDelete");
+            Until(() => Loaded(list) && Rows(list).Rows.Count == 0);
+
+            Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM tb_LoanDetailsTransaction"));
+            Assert.Equal(1100m, Query("SELECT * FROM vw_Loan WHERE [PK]=" + ana)["Balance"]);
+            main.Close();
+        }
+
+        [Fact]
+        public void BatchTransactions_APayment_OpensInEditTransaction_WithItsEffectCollectorAmortizationAndNextDate()
+        {
+            int market = NewArea("Market", null);
+            NewBatch(market, NewLoan("Ana", market, new DateTime(2026, 1, 5)), 20m);
+            frmMain main = ShowMain();
+            frmTransaction list = Open<frmTransaction>(main, "load_frmTransaction");
+
+            frmTransactionAddEdit form = null;
+            object[] shown = null;
+            Then(() => true, () => Click(list, "btnEdit"));
+            Then(() => Loaded(form = OpenForm<frmTransactionAddEdit>()), () =>
+            {
+                shown = new object[] { Find<ComboBox>(form, "cbxEffectOnBalance").Text, Find<ComboBox>(form, "cbxCollector").Text,
+                    Find<Label>(form, "lblAmortAmount").Text, Find<DateTimePicker>(form, "dtpNextAmortDate").Value.Date };
+                form.Close();
+            });
+            RunSteps();
+
+            Assert.Equal(new object[] { "-", "Carl", "20.00", new DateTime(2026, 1, 12) }, shown);   // past Sunday
             main.Close();
         }
     }

@@ -83,6 +83,14 @@ namespace Velsabex.Tests
             Assert.Equal(new[] { "BDO", "Metrobank" }, Values("SELECT [Value] FROM tb_PopupList WHERE [RecordType]='Bank'"));
         }
 
+        /// <summary>Synchronizes with the live database, after which the cache has no work left.</summary>
+        private static void SynchronizeFromTheCache()
+        {
+            SharedVariables.AppSettings.DBConnectionString = SharedVariables.AppSettings.LiveConnectionString;
+            Assert.True(Syncronizer.SyncronizeOfflineData());
+            Assert.Equal(0, DataAccess.Generic.QuickDataAccess.GetDataTable("SELECT * FROM tb_ToDoSQL", SharedVariables.AppSettings.CacheConnectionString).Rows.Count);
+        }
+
         #endregion
 
         [Fact]
@@ -120,6 +128,24 @@ namespace Velsabex.Tests
             Assert.True(Syncronizer.SyncronizeOfflineData());
 
             AssertTheWorkIsLiveOnce();
+        }
+
+        [Fact]
+        public void Synchronizing_Deletes_ReachesTheLiveDatabase_AlsoWhenTheyAreAllTheWork_AndSparesTheRecordsAddedAfter()
+        {
+            DataTable banks = PopupList.GetDataset("Bank").Tables[0];
+            banks.Select("[Value]='BPI'")[0].Delete();
+            PopupList.SaveRecord(banks, "Bank");
+            SynchronizeFromTheCache();
+            Assert.Equal(new[] { "BDO", "Metrobank" }, Values("SELECT [Value] FROM tb_PopupList WHERE [RecordType]='Bank'"));
+
+            SharedVariables.AppSettings.DBConnectionString = SharedVariables.AppSettings.CacheConnectionString;
+            DataRow harbor = AddRow(Area.GetDataset("-1").Tables[0], "AreaName", "Harbor");
+            Area.SaveRecord(harbor, true);
+            Area.DeleteRecord(harbor["PK"].ToString());
+            Area.SaveRecord(AddRow(Area.GetDataset("-1").Tables[0], "AreaName", "Harbor Two"), true);
+            SynchronizeFromTheCache();
+            Assert.Equal(new[] { "Harbor Two" }, Values("SELECT AreaName FROM tb_Area"));
         }
 
         [Fact]

@@ -131,6 +131,31 @@ namespace Velsabex.Tests
             main.Close();
         }
 
+        [Fact]
+        public void LoanTypes_AUserRuleLoginThatAddsOne_StillCannotOpenOrDeleteOne()
+        {
+            DataRow user = TestDatabase.AddRow(BusinessLogic.UserProfile.GetDataset("-1").Tables[0], "UserName", Common.Utils.Encryption.Encode("clerk"),
+                "Password", Common.Utils.Encryption.Encode("secret", 256), "FullName", "Carla Clerk", "Rule", "User", "IsActive", true);
+            BusinessLogic.UserProfile.SaveRecord(user, true);
+            BusinessLogic.UserLogin.GetLoginInfo("clerk", "secret");
+            frmMain main = ShowMain();
+            frmLoanType list = Open<frmLoanType>(main, "load_frmLoanType");
+
+            frmLoanTypeAddEdit edit = null;
+            Then(() => true, () => Click(list, "btnNew"));
+            Then(() => Ready(edit = OpenForm<frmLoanTypeAddEdit>()), () =>
+            {
+                Find<TextBox>(edit, "txtLoanType").Text = "Regular";
+                Find<LookUpEdit>(edit, "lkpInterestTerm").EditValue = 1;
+                Click(edit, "btnSave");
+            });
+            RunSteps();
+            Until(() => !edit.Visible && Rows(list).Rows.Count == 1);
+
+            Assert.False(Field<ToolStripButton>(list, "btnEdit").Enabled || Field<ToolStripButton>(list, "btnDelete").Enabled);
+            main.Close();
+        }
+
         /// <summary>
         /// Three New Loan Type dialogs in a row, opened as the list's New opens them, each of which has its download done
         /// before it has finished loading (as with a quick database): the fees typed into their new item rows are saved.

@@ -295,6 +295,7 @@ namespace Velsabex.Forms {
                     this.btnEdit.Enabled = false;
                     this.btnDelete.Enabled = false;                        
                 }
+                this.CheckUserRights();
             }
         }
 

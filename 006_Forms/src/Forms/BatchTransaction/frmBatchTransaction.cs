@@ -319,6 +319,7 @@ namespace Velsabex.Forms
                     this.btnEdit.Enabled = false;
                     this.btnDelete.Enabled = false;
                 }
+                this.CheckUserRights();
             }
         }
 

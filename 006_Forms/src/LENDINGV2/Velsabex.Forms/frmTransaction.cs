@@ -336,6 +336,7 @@ namespace Velsabex.Forms
                     btnEdit.Enabled = false;
                     btnDelete.Enabled = false;
                 }
+                CheckUserRights();
             }
         }
 

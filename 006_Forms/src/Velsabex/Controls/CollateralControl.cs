@@ -393,6 +393,7 @@ namespace Velsabex.Controls
 					btnEdit.Enabled = false;
 					btnDelete.Enabled = false;
  				}
+				CheckUserRights();
 			}
 		}
 

@@ -284,6 +284,7 @@ namespace Velsabex.Forms
                     btnEdit.Enabled = false;
                     btnDelete.Enabled = false;
                 }
+                CheckUserRights();
             }
         }
 

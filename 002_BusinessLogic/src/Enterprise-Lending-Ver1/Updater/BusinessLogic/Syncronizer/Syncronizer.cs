@@ -45,6 +45,22 @@ namespace BusinessLogic
                   
                     transaction			= dataConn.BeginTransaction();
 			
+					// The saved deletes name rows of the live database: they go before the inserts, whose new keys they could name.
+					tmp = QuickDataAccess.GetDataTable("SELECT * FROM tb_ToDoSQL ORDER BY [SQL] ASC" , SharedVariables.AppSettings.CacheConnectionString);
+
+					if (tmp != null)
+					{
+						cmduTaskRunner = new OleDbCommand();
+						cmduTaskRunner.Connection  = dataConn;
+						cmduTaskRunner.Transaction = transaction;
+						foreach (DataRow drSQL in tmp.Rows)
+						{
+							cmduTaskRunner.CommandText	= drSQL["SQL"].ToString();
+							cmduTaskRunner.ExecuteNonQuery();
+							ret++;
+						}
+					}
+
 					foreach(DataRow drTableName in tableList.Rows)
 					{
 						tableName    = drTableName["TableName"].ToString();
@@ -127,20 +143,6 @@ namespace BusinessLogic
 						} // if (tmp!= null)
 					} // foreach(DataRow drTableName in tableList.Rows)
 					
-					tmp = QuickDataAccess.GetDataTable("SELECT * FROM tb_ToDoSQL ORDER BY [SQL] ASC" , SharedVariables.AppSettings.CacheConnectionString);
-
-					if (tmp != null)
-					{
-						cmduTaskRunner = new OleDbCommand();
-						cmduTaskRunner.Connection  = dataConn;
-						cmduTaskRunner.Transaction = transaction;
-						foreach (DataRow drSQL in tmp.Rows)
-						{
-							cmduTaskRunner.CommandText	= drSQL["SQL"].ToString();
-							cmduTaskRunner.ExecuteNonQuery();
-						}
-					}
-
 					if (ret > 0)
 					{
 						transaction.Commit();
