@@ -22,14 +22,14 @@ namespace Velsabex.Tests
 
         #region Helpers
 
-        private static int NewArea(string name, object mainAreaFK)
+        internal static int NewArea(string name, object mainAreaFK)
         {
             DataRow area = AddRow(Area.GetDataset("-1").Tables[0], "AreaName", name, "MainAreaFK", mainAreaFK);
             Area.SaveRecord(area, true);
             return (int)area["PK"];
         }
 
-        private static int NewClient(string name, int areaFK)
+        internal static int NewClient(string name, int areaFK)
         {
             DataSet ds = ClientProfile.GetDataset("-1");
             DataRow client = AddRow(ds.Tables[0], "Name", name, "AreaFK", areaFK, "IsActive", true);

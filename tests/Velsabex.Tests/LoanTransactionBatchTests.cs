@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Velsabex.Forms;
 using Xunit;
+using static Velsabex.Tests.BusinessLogicTests;
 using static Velsabex.Tests.StartTests;
 using static Velsabex.Tests.TestDatabase;
 using static Velsabex.Tests.TestUI;
@@ -32,21 +33,6 @@ namespace Velsabex.Tests
         }
 
         #region Helpers
-
-        private static int NewArea(string name, object mainAreaFK)
-        {
-            DataRow area = AddRow(Area.GetDataset("-1").Tables[0], "AreaName", name, "MainAreaFK", mainAreaFK);
-            Area.SaveRecord(area, true);
-            return (int)area["PK"];
-        }
-
-        private static int NewClient(string name, int areaFK)
-        {
-            DataSet ds = ClientProfile.GetDataset("-1");
-            DataRow client = AddRow(ds.Tables[0], "Name", name, "AreaFK", areaFK, "IsActive", true);
-            ClientProfile.SaveRecord(client, ds.Tables[1], ds.Tables[2], ds.Tables[3], ds.Tables[4], true);
-            return (int)client["PK"];
-        }
 
         /// <summary>1,000 at 5% a month for 2 months (interest 100), paid daily or weekly; the amortization typed in as 20.</summary>
         private static int NewLoan(string client, int areaFK, DateTime loanDate, int schedDays = 1, bool active = true)
