@@ -92,6 +92,7 @@ namespace BusinessLogic
 
 				if( objOleDBConn != null )
 				{
+					objOleDBConn.Dispose();
 					objOleDBConn = null;
 				}
 
@@ -334,7 +335,7 @@ namespace BusinessLogic
                             if (SharedVariables.AppSettings.IsWorkOffline) drNewRecord["OfflineAction"] = (int)DBAction.Added;
 
                             //Save the changes
-                            iRet = objTB2.Insert(drNewRecord);
+                            iRet += objTB2.Insert(drNewRecord);
                         }
 
 
@@ -387,7 +388,7 @@ namespace BusinessLogic
                             if (SharedVariables.AppSettings.IsWorkOffline) drNewRecord["OfflineAction"] = (int)DBAction.Modified;
 
                             //Save the changes
-                            iRet = objTB2.Update( drNewRecord );
+                            iRet += objTB2.Update( drNewRecord );
 
 
 						}
@@ -404,7 +405,7 @@ namespace BusinessLogic
                             if (SharedVariables.AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_LoanDetailsTransaction WHERE [PK]=" + drDataRecord["PK", DataRowVersion.Original].ToString());
 
                             // Delete old data based on key value of Details that is Deleted
-                            iRet = objTB2.DeleteByKey(drDataRecord["PK", DataRowVersion.Original].ToString());
+                            iRet += objTB2.DeleteByKey(drDataRecord["PK", DataRowVersion.Original].ToString());
                         }
 
 
@@ -446,6 +447,7 @@ namespace BusinessLogic
 
 				if( objOleDbConn != null )
 				{
+					objOleDbConn.Dispose();
 					objOleDbConn = null;
 				}
 			}
