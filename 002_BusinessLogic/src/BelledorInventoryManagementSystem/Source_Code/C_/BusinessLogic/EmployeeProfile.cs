@@ -66,6 +66,11 @@ namespace BusinessLogic
 
 				iRet = objTB.DeleteByKey(PK);
 
+				if( iRet <= 0 )
+				{
+					objOleDBTran.Rollback();
+				}
+
 				if( iRet > 0 )
 				{
 					objOleDBTran.Commit();
@@ -84,6 +89,7 @@ namespace BusinessLogic
 
 				if( objOleDBConn != null )
 				{
+					objOleDBConn.Close();
 					objOleDBConn = null;
 				}
 
@@ -206,6 +212,7 @@ namespace BusinessLogic
 
 				if( objOleDbConn != null )
 				{
+					objOleDbConn.Close();
 					objOleDbConn = null;
 				}
 			}
