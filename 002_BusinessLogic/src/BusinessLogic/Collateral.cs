@@ -78,6 +78,7 @@ namespace BusinessLogic
                 
                 if (conn != null)
                 {
+                    conn.Dispose();
                     conn= null;
                 }
             }
@@ -199,7 +200,7 @@ namespace BusinessLogic
                             dr                                           = _drChild;
                             drTargetRecord                               = dr;
 
-                            tb_LoanDetailsCollateral.WhereClause         = "WHERE PK=" +  drTargetRecord ["PK"];
+                            tbCollateralDetails.WhereClause         = "WHERE PK=" +  drTargetRecord ["PK"];
                             drTargetRecord ["DateModified"]   = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord ["ModifiedBy"]     = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord ["ConcurrencyId"]  = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsCollateralDetails");
@@ -227,6 +228,10 @@ namespace BusinessLogic
                 {
                     transaction.Commit();
                 }
+                else
+                {
+                    throw new Exception("Unable to save the record");
+                }
             }
             catch (Exception ex)
             {
@@ -246,6 +251,7 @@ namespace BusinessLogic
 
                 if (conn!= null)
                 {
+                    conn.Dispose();
                     conn = null;
                 }
             }
