@@ -77,6 +77,7 @@ namespace BusinessLogic
 
                 if (conn!= null )
                 {
+                    conn.Dispose();
                     conn = null;
                 }
             }
@@ -147,6 +148,7 @@ namespace BusinessLogic
 
                 if (conn != null)
                 {
+                    conn.Dispose();
                     conn= null;
                 }
             }
