@@ -84,7 +84,7 @@ namespace BusinessLogic
                         if (SharedVariables.AppSettings.IsWorkOffline)
                             drTargetRecord ["OfflineAction"] = 1;
 
-                        ret     = tb_PopupList.Insert(drTargetRecord);
+                        ret     += tb_PopupList.Insert(drTargetRecord);
                     }
                     
                     foreach (DataRow _dr in ModifiedRows)
@@ -99,7 +99,7 @@ namespace BusinessLogic
                         if (SharedVariables.AppSettings.IsWorkOffline)
                             drTargetRecord ["OfflineAction"] = 2;
 
-                        ret     = tb_PopupList.Update(drTargetRecord);
+                        ret     += tb_PopupList.Update(drTargetRecord);
                     }
                     
                     foreach (DataRow _dr in DeletedRow)
@@ -109,7 +109,7 @@ namespace BusinessLogic
                         if (SharedVariables.AppSettings.IsWorkOffline)
                             QuickDataAccess.WriteSqlTask ("DELETE * FROM tb_PopupList WHERE [PK]=" + dr ["PK", DataRowVersion.Original].ToString(), ref conn, ref transaction);
 
-                        ret     = tb_PopupList.DeleteByKey(dr ["PK",DataRowVersion.Original].ToString());
+                        ret     += tb_PopupList.DeleteByKey(dr ["PK",DataRowVersion.Original].ToString());
                     }
                 }
                 
@@ -120,6 +120,11 @@ namespace BusinessLogic
             }
             catch (Exception ex)
             {
+                if (transaction != null)
+                {
+                    try { transaction.Rollback(); }
+                    catch { }
+                }
                 throw new MyException (ex);
             }
             finally
@@ -131,6 +136,7 @@ namespace BusinessLogic
 
                 if (conn!= null)
                 {
+                    conn.Dispose();
                     conn = null;
                 }
             }
