@@ -91,6 +91,7 @@ namespace BusinessLogic
 
 				if (conn != null)
 				{
+					conn.Dispose();
 					conn = null;
 				}
 			}
@@ -205,7 +206,7 @@ namespace BusinessLogic
 							if (AppSettings.IsWorkOffline)
 								dr["OfflineAction"] = 1;//insert
 
-							nRecordsAffected = dacLoanTypeOtherFee.Insert(dr);
+							nRecordsAffected += dacLoanTypeOtherFee.Insert(dr);
 						}
 						foreach(DataRow row in arrModified)
 						{
@@ -220,7 +221,7 @@ namespace BusinessLogic
 							if (AppSettings.IsWorkOffline)
 								dr["OfflineAction"] = 2;//update
 
-							nRecordsAffected = dacLoanTypeOtherFee.Update(dr);
+							nRecordsAffected += dacLoanTypeOtherFee.Update(dr);
 						}
 						foreach(DataRow row in arrDeleted)
 						{
@@ -228,7 +229,7 @@ namespace BusinessLogic
 							if (AppSettings.IsWorkOffline)
 								QuickDataAccess.WriteSqlTask("DELETE * FROM tb_LoanTypeOtherFee WHERE [PK]=" + dr["PK", DataRowVersion.Original].ToString(), ref conn, ref trans);
 
-							nRecordsAffected = dacLoanTypeOtherFee.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
+							nRecordsAffected += dacLoanTypeOtherFee.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
 						}
 					}
 				}
@@ -254,6 +255,7 @@ namespace BusinessLogic
 				}
 				if (conn != null)
 				{
+					conn.Dispose();
 					conn = null;
 				}
 			}
