@@ -174,7 +174,7 @@ namespace BusinessLogic
 						}
 					}
 				}
-				if (nRecordsAffected > 0)
+				if (trans != null)
 				{
 					trans.Commit();
 				}
@@ -196,6 +196,7 @@ namespace BusinessLogic
 				}
 				if (conn != null)
 				{
+					conn.Dispose();
 					conn = null;
 				}
 			}
