@@ -90,6 +90,7 @@ namespace BusinessLogic
 
 				if (conn != null)
 				{
+					conn.Close();
 					conn = null;
 				}
 			}
@@ -177,6 +178,7 @@ namespace BusinessLogic
 				}
 				if (conn != null)
 				{
+					conn.Close();
 					conn = null;
 				}
 			}
