@@ -90,6 +90,7 @@ namespace BusinessLogic
 
 				if (conn != null)
 				{
+					conn.Dispose();
 					conn = null;
 				}
 			}
@@ -174,6 +175,7 @@ namespace BusinessLogic
 				}
 				if (conn != null)
 				{
+					conn.Dispose();
 					conn = null;
 				}
 			}
