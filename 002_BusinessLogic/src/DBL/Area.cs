@@ -84,6 +84,7 @@ namespace BusinessLogic
 
                 if (cnDefault != null)
                 {
+                    cnDefault.Dispose();
                     cnDefault = null;
                 }
             }
@@ -159,6 +160,7 @@ namespace BusinessLogic
 
                 if (cnDefault != null)
                 {
+                    cnDefault.Dispose();
                     cnDefault = null;
                 }
             }
