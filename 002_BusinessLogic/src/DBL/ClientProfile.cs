@@ -76,6 +76,10 @@ namespace BusinessLogic
 				{
 					dbsTrans.Commit();
 				}
+				else
+				{
+					dbsTrans.Rollback();
+				}
 			}
 			catch (Exception)
 			{
@@ -92,6 +96,7 @@ namespace BusinessLogic
 
 				if(cnDefault != null)
 				{
+					cnDefault.Close();
 					cnDefault = null;
 				}
 			}		
@@ -423,6 +428,11 @@ namespace BusinessLogic
 				{
 					dbsTrans.Commit();
 				}
+				else
+				{
+					dbsTrans.Rollback();
+					throw new Exception("Unable to save the record.");
+				}
                
 			}
 			catch (Exception ex)
@@ -460,6 +470,7 @@ namespace BusinessLogic
 
                 if (cnDefault != null)
 				{
+					cnDefault.Close();
 					cnDefault = null;
 				}
 			}	
