@@ -78,7 +78,7 @@ namespace BusinessLogic
                         if (SharedVariables.AppSettings.IsWorkOffline)
                             dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Insert;
                             
-                        result = obtb_Terms.Insert(dr);
+                        result += obtb_Terms.Insert(dr);
                     }
                     foreach (DataRow row in drowChange)
                     {
@@ -90,7 +90,7 @@ namespace BusinessLogic
                         if (SharedVariables.AppSettings.IsWorkOffline)
                             dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Edit;
                             
-                        result = obtb_Terms.Update(dr);
+                        result += obtb_Terms.Update(dr);
                     }
                     foreach (DataRow row in drowDelete)
                     {
@@ -100,7 +100,7 @@ namespace BusinessLogic
                         if (SharedVariables.AppSettings.IsWorkOffline)
                             QuickDataAccess.WriteSqlTask("DELETE * FROM tb_Terms WHERE [PK]=" + dr["PK", DataRowVersion.Original], ref cnOleDS, ref Trans);
 
-                        result = obtb_Terms.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
+                        result += obtb_Terms.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
                     }
                 }
 
@@ -120,6 +120,7 @@ namespace BusinessLogic
                 }
                 if (cnOleDS != null)
                 {
+                    cnOleDS.Close();
                     cnOleDS = null;
                 }
 
