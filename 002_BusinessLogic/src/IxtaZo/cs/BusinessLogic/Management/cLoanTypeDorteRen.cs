@@ -75,6 +75,7 @@ namespace BusinessLogic
                 }
                 if (cnOleDS != null)
                 {
+                    cnOleDS.Dispose();
                     cnOleDS = null;
                 }
 
@@ -100,6 +101,7 @@ namespace BusinessLogic
             OleDbTransaction Trans = null;
 
             int result = 0;
+            bool allSucceeded = true;
             
             DataRow[] drowAdd;
             DataRow[] drowChange;
@@ -129,6 +131,7 @@ namespace BusinessLogic
                         drRecord["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Insert;
                     
                     result = obtb_CollateralType.Insert(drRecord);
+                    allSucceeded = allSucceeded && result > 0;
                     
                     if (dtCollateralTypeDetails != null)
                     {
@@ -147,6 +150,7 @@ namespace BusinessLogic
                                 dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Insert;
                             
                             result = obtb_CollateralTypeDetails.Insert(dr);
+                            allSucceeded = allSucceeded && result > 0;
                         }
                     }
                 }
@@ -161,6 +165,7 @@ namespace BusinessLogic
                         drRecord["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Edit;
                     
                     result = obtb_CollateralType.Update(drRecord);
+                    allSucceeded = allSucceeded && result > 0;
 
                     drowAdd = null;
                     drowChange = null;
@@ -190,6 +195,7 @@ namespace BusinessLogic
                                 dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Insert;
                             
                             result = obtb_CollateralTypeDetails.Insert(dr);
+                            allSucceeded = allSucceeded && result > 0;
                         }
                         foreach (DataRow row in drowChange)
                         {
@@ -203,6 +209,7 @@ namespace BusinessLogic
                                 dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Edit;
                             
                             result = obtb_CollateralTypeDetails.Update(dr);
+                            allSucceeded = allSucceeded && result > 0;
                         }
                         foreach (DataRow row in drowDelete)
                         {
@@ -212,12 +219,15 @@ namespace BusinessLogic
                                 QuickDataAccess.WriteSqlTask("DELETE * FROM tb_CollateralTypeDetails WHERE [PK]=" + dr["PK", DataRowVersion.Original], ref cnOleDS, ref Trans);
 
                             result = obtb_CollateralTypeDetails.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && result > 0;
                         }
                     }
                 }
 
-                if (result > 0)
+                if (result > 0 && allSucceeded)
                     Trans.Commit();
+                else
+                    throw new MyException("Unable to save the record", MyExceptionType.Only1RecordIsChangedByCUDException);
             }
             catch (System.Exception Ex)
             {
@@ -236,6 +246,7 @@ namespace BusinessLogic
                 }
                 if (cnOleDS != null)
                 {
+                    cnOleDS.Dispose();
                     cnOleDS = null;
                 }
 
