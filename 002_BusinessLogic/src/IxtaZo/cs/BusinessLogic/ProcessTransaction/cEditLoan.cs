@@ -148,7 +148,7 @@ namespace BusinessLogic
                         {
                             drRecordA = row;
                             dr = drRecordA;
-                            tb_Loan.WhereClause = "WHERE PK=" + dr["PK"];
+                            tb_LoanDetailsOtherFee.WhereClause = "WHERE PK=" + dr["PK"];
                             dr["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             dr["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
                             dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsOtherFee");
@@ -172,9 +172,13 @@ namespace BusinessLogic
 
                 if (result > 0)
                     Trans.Commit();
+                else
+                    Trans.Rollback();
             }
             catch (System.Exception Ex)
             {
+                if (Trans != null && Trans.Connection != null)
+                    Trans.Rollback();
                 throw new MyException(Ex);
             }
             finally
@@ -190,6 +194,7 @@ namespace BusinessLogic
                 }
                 if (cnOleDS != null)
                 {
+                    cnOleDS.Dispose();
                     cnOleDS = null;
                 }
 
