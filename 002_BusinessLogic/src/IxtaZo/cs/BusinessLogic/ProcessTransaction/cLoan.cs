@@ -56,6 +56,7 @@ namespace BusinessLogic
                 }
                 if (cnOleDS != null)
                 {
+                    cnOleDS.Dispose();
                     cnOleDS = null;
                 }
 
