@@ -220,7 +220,7 @@ namespace DataAccess
 
 			try
 			{
-				result = DeleteAll("WHERE tb_DB_IDENTITY.IdentityName=" + strKey);
+				result = DeleteAll("WHERE tb_DB_IDENTITY.IdentityName='" + strKey.Replace("'", "''") + "'");
 			}
 			catch(Exception ex)
 			{
