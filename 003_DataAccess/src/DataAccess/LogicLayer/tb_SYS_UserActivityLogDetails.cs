@@ -13,6 +13,7 @@ namespace DataAccess
         private DataTable _DataTable = null;
         private DataRow _NewRow = null;
         private bool _CloseExternalConnectionAfterUse = false;
+        private bool _OpenedExternalConnection = false;
         #region Object Initializer
         /// <summary>
         /// tb_SYS_UserActivityLogDetails
@@ -366,7 +367,7 @@ namespace DataAccess
                 if (_Connection.State == System.Data.ConnectionState.Closed)
                 {
                     _Connection.Open();
-                    _CloseExternalConnectionAfterUse = true;
+                    _OpenedExternalConnection = true;
                 }
             }
         }
@@ -384,7 +385,8 @@ namespace DataAccess
             }
             else
             {
-                if (_CloseExternalConnectionAfterUse) _Connection.Close();
+                if (_CloseExternalConnectionAfterUse || _OpenedExternalConnection) _Connection.Close();
+                _OpenedExternalConnection = false;
             }
         }
         #endregion
