@@ -339,7 +339,7 @@ namespace DataAccess
 		{
 			OpenConnection ();
 
-			OleDbDataAdapter adapter = new OleDbDataAdapter  ("SELECT [tb_Area].[AreaName],[tb_Area].[ConcurrencyId],[tb_Area].[DateEntered],[tb_Area].[DateModified],[tb_Area].[Encharge],[tb_Area].[EnteredBy],[tb_Area].[ModifiedBy],[tb_Area].[OfflineAction],[tb_Area].[PK]  FROM [tb_Area] " + _WhereClause , _Connection);
+			OleDbDataAdapter adapter = new OleDbDataAdapter  ("SELECT [tb_Area].[AreaName],[tb_Area].[MainAreaFK],[tb_Area].[ConcurrencyId],[tb_Area].[DateEntered],[tb_Area].[DateModified],[tb_Area].[Encharge],[tb_Area].[EnteredBy],[tb_Area].[ModifiedBy],[tb_Area].[OfflineAction],[tb_Area].[PK]  FROM [tb_Area] " + _WhereClause , _Connection);
 			DataTable table = null;
 			try 
 			{
@@ -366,7 +366,7 @@ namespace DataAccess
 		private DataRow GetNewRowFormat () 
 		{
 			OpenConnection ();
-			OleDbDataAdapter adapter = new OleDbDataAdapter ("SELECT [tb_Area].[AreaName],[tb_Area].[ConcurrencyId],[tb_Area].[DateEntered],[tb_Area].[DateModified],[tb_Area].[Encharge],[tb_Area].[EnteredBy],[tb_Area].[ModifiedBy],[tb_Area].[OfflineAction],[tb_Area].[PK]  FROM [tb_Area] WHERE 1=0", _Connection);
+			OleDbDataAdapter adapter = new OleDbDataAdapter ("SELECT [tb_Area].[AreaName],[tb_Area].[MainAreaFK],[tb_Area].[ConcurrencyId],[tb_Area].[DateEntered],[tb_Area].[DateModified],[tb_Area].[Encharge],[tb_Area].[EnteredBy],[tb_Area].[ModifiedBy],[tb_Area].[OfflineAction],[tb_Area].[PK]  FROM [tb_Area] WHERE 1=0", _Connection);
 			DataTable table = null;
 
 			try 
