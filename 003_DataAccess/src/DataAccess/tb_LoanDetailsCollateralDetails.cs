@@ -66,6 +66,7 @@ namespace DataAccess
 			{
 				if (_Connection == value) return;				
 				_Connection = value;
+				if (value != null) _ConnectionString = string.Empty;
 			}
 		}
 
@@ -357,7 +358,11 @@ namespace DataAccess
 			}
 			else
 			{
-				if (closeExternalConnectionAfterUse) _Connection.Close();
+				if (closeExternalConnectionAfterUse)
+				{
+					_Connection.Close();
+					closeExternalConnectionAfterUse = false;
+				}
 			}
 		}
 		
