@@ -514,7 +514,7 @@ public int Insert(DataRow row)
             }
             else
             {
-                if (closeExternalConnectionAfterUse) _Connection.Close();
+                if (closeExternalConnectionAfterUse) { _Connection.Close(); closeExternalConnectionAfterUse = false; }
             }
         }
 
