@@ -17,6 +17,7 @@ namespace DataAccess
 		private			DataRow					_NewRow =				null;
 
 		private			bool					_CloseExternalConnectionAfterUse = false;
+		private			bool					_OwnsConnection =		false;
 		#endregion
 
 		#region public Overload Constructors
@@ -306,10 +307,11 @@ namespace DataAccess
 	
 		public void OpenConnection()
 		{
-			if(_ConnectionString != "")
+			if(_ConnectionString != "" && (_Connection == null || _OwnsConnection))
 			{
 				if ( _Connection == null )
 					_Connection = new OleDbConnection();
+				_OwnsConnection = true;
 				_Connection.ConnectionString = _ConnectionString;
 				_Connection.Open();
 			}
@@ -325,13 +327,14 @@ namespace DataAccess
 
 		public void CloseConnection()
 		{
-			if (_ConnectionString != "")
+			if (_ConnectionString != "" && _OwnsConnection)
 			{
 				if (_Connection != null)
 				{
 					_Connection.Dispose();
 					_Connection = null;
 				}
+				_OwnsConnection = false;
 			}
 			else
 			{
