@@ -75,6 +75,8 @@ namespace DataAccess
 				if (_Connection == value)
 					return;
 				_Connection = value;
+				if (value != null)
+					_ConnectionString = string.Empty;
 			}
 		}
 		
