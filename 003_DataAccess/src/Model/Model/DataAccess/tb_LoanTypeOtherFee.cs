@@ -330,7 +330,10 @@ namespace DataAccess
 			else
 			{
 				if (closeExternalConnectionAfterUse)
-					_Connection.Close();	
+				{
+					_Connection.Close();
+					closeExternalConnectionAfterUse = false;
+				}
 			}
 		}
 
