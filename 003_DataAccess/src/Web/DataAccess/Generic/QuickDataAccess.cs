@@ -154,7 +154,8 @@ namespace DataAccess.Generic
 
             try
             {
-                cnDoSQL.Open();
+                if (cnDoSQL.State == ConnectionState.Closed)
+                    cnDoSQL.Open();
                 returnResult = commandDoSQL.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -615,7 +616,8 @@ namespace DataAccess.Generic
 
             try
             {
-                cnRecCount.Open();
+                if (cnRecCount.State == ConnectionState.Closed)
+                    cnRecCount.Open();
                 returnResult = (int)commandDoSQL.ExecuteScalar();
             }
             catch (Exception ex)
