@@ -313,7 +313,10 @@ namespace DataAccess
             else
             {
                 if (closeExternalConnectionAfterUse)
+                {
                     _Connection.Close();
+                    closeExternalConnectionAfterUse = false;
+                }
             }
         }
 
