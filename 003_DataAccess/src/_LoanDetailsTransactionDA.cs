@@ -359,7 +359,7 @@ namespace DataAccess
             if (_NewRow == null)
                 _NewRow = GetNewRowFormat();
 
-            return _NewRow;
+            return _NewRow.Table.NewRow();
         }
 		
 		
