@@ -199,7 +199,7 @@ namespace DataAccess
 			int iResult = 0;
 			try
 			{
-				iResult = DeleteAll("WHERE tb_DB_ID_GENERATOR.TableName=" + strKey);
+				iResult = DeleteAll("WHERE tb_DB_ID_GENERATOR.TableName='" + strKey.Replace("'", "''") + "'");
 			}
 			catch (Exception ex)
 			{
@@ -323,7 +323,11 @@ namespace DataAccess
 					_Connection = null;
 				}
 			}
-			else if (_CloseExternalConnectionAfterUse) _Connection.Close();
+			else if (_CloseExternalConnectionAfterUse)
+			{
+				_Connection.Close();
+				_CloseExternalConnectionAfterUse = false;
+			}
 		}
 
 		public DataRow NewRow()
