@@ -344,7 +344,11 @@ tb_EmployeeProfile.Address,tb_EmployeeProfile.AreaFK,tb_EmployeeProfile.Concurre
 				}
 			}
 			else 
-                if (closeExternalConnectionAfterUse) _Connection.Close();
+                if (closeExternalConnectionAfterUse)
+                {
+                    _Connection.Close();
+                    closeExternalConnectionAfterUse = false;
+                }
 		}
 
 		public DataRow NewRow()
