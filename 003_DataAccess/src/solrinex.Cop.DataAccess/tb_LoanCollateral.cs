@@ -290,7 +290,7 @@ namespace DataAccess
 			}
 			else
 			{
-				if (_CloseExternalConnectionAfterUse) _Connection.Close();
+				if (_CloseExternalConnectionAfterUse) { _Connection.Close(); _CloseExternalConnectionAfterUse = false; }
 			}
 		}
 		#endregion
