@@ -83,6 +83,7 @@ namespace Common.Utils
       OleDbCommand objComm = null;
       try
       {
+        this.strLastSavedError = this._unexpectedException.Message + "\n\n" + this._unexpectedException.ToString();
         objConn = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + AppDomain.CurrentDomain.BaseDirectory + @"errlog\errorlogs.mdb;Persist Security Info=False");
         objConn.Open();
 
@@ -99,14 +100,13 @@ namespace Common.Utils
         objComm.Parameters.Add("@OSVersion", System.Data.OleDb.OleDbType.VarChar).Value = Environment.OSVersion.ToString();
         objComm.Parameters.Add("@UserName", System.Data.OleDb.OleDbType.VarChar).Value = Environment.UserName.ToString();
 
-        this.strLastSavedError = this._unexpectedException.Message + "\n\n" + this._unexpectedException.ToString();
         objComm.ExecuteNonQuery();
 
         blnSaved = true;
       }
-      catch (Exception exSys)
+      catch (Exception)
       {
-        throw new System.Exception(exSys.ToString() + "\n\n\n" + AppDomain.CurrentDomain.BaseDirectory + @"errlog\errorlogs.mdb");
+        // The log could not be written; keep the original error as the one reported.
       }
       finally
       {
