@@ -99,7 +99,7 @@ namespace Common.Utils
 
         public static void DeleteAllTableRows(ref DataTable sourceTable)
         {
-            for (int i = 0; i < sourceTable.Rows.Count; i++)
+            for (int i = sourceTable.Rows.Count - 1; i >= 0; i--)
             {
                 try
                 {
