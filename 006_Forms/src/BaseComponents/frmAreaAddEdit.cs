@@ -574,6 +574,8 @@ namespace Velsabex.Forms
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                bwDownload.CancelAsync();
+                return;
             }
 
             LoadCustomerInfo(ds);
@@ -605,6 +607,14 @@ namespace Velsabex.Forms
         private void BindDataControls()
         {
             lkpArea.Properties.DataSource = dtMainAreaList;
+
+            txtAreaName.DataBindings.Clear();
+            lkpArea.DataBindings.Clear();
+            txtEncharge.DataBindings.Clear();
+            txtEnteredBy.DataBindings.Clear();
+            txtDateEntered.DataBindings.Clear();
+            txtLastModifiedBy.DataBindings.Clear();
+            txtDateModified.DataBindings.Clear();
             
             txtAreaName.DataBindings.Add("Text", dtRecord, "AreaName");
             lkpArea.DataBindings.Add("EditValue", dtRecord, "MainAreaFK");
@@ -618,6 +628,12 @@ namespace Velsabex.Forms
         private void bwDownload_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             DownloadRecordsEnd();
+
+            if (dtRecord == null)
+            {
+                tabRecord.Enabled = false;
+                btnSave.Enabled = false;
+            }
         }
 
         #endregion
@@ -728,6 +744,11 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             SaveRecordsEnd();
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             if (isCurrencyLost)
             {
