@@ -238,6 +238,7 @@ namespace Velsabex.Forms
             catch (Exception err)
             {
                 MessageBox.Show(err.ToString());
+                return;
             }
 
             isDeletionSucceeded = true;
@@ -295,7 +296,7 @@ namespace Velsabex.Forms
             if (this.InvokeRequired)
             {
                 frmBatchTransactionAddEdit.EventRowChangedHandler method = new frmBatchTransactionAddEdit.EventRowChangedHandler(ReceiveRowChanged);
-                this.Invoke(method, new object[] { changedRow, "" });
+                this.Invoke(method, new object[] { changedRow, action });
             }
             else
             {
