@@ -104,12 +104,14 @@ namespace Velsabex.Forms
                 //Check first if we are connected to the net
                 if (!Functions.IsConnected())
                 {
+                    e.Cancel = true;
                     bwDownload.CancelAsync();
                     return;
                 }
                 //Check if the system had restarted
                 if (!Functions.IsSessionOK())
                 {
+                    e.Cancel = true;
                     bwDownload.CancelAsync();
                     return;
                 }
@@ -144,12 +146,16 @@ namespace Velsabex.Forms
                     {
                         System.Windows.Forms.MessageBox.Show(myex.GetLastSavedErrorMsg(), "Downloading Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    e.Cancel = true;
                     bwDownload.CancelAsync();
                     return;
                 }
                 catch (Exception exc)
                 {
                     System.Windows.Forms.MessageBox.Show(exc.ToString());
+                    e.Cancel = true;
+                    bwDownload.CancelAsync();
+                    return;
                 }
 
                 LoadCustomerInfo(objDS);
@@ -239,6 +245,8 @@ namespace Velsabex.Forms
             private void bwDownload_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
             {
                 DownloadRecordsEnd();
+                if (e.Cancelled || e.Error != null)
+                    btnSave.Enabled = false;
             }
         #endregion
 
@@ -369,14 +377,18 @@ namespace Velsabex.Forms
                     return;
                 }
 
-                dtRecord.Rows[0]["Amount"] = Number.GetDouble(gcAmount.SummaryItem.SummaryValue);
-                dtRecord.Rows[0]["AreaName"] = lkpArea.Text;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    dtRecord.Rows[0]["Amount"] = Number.GetDouble(gcAmount.SummaryItem.SummaryValue);
+                    dtRecord.Rows[0]["AreaName"] = lkpArea.Text;
+                });
                 isSavingSuccess = true;
                 drRowChanged = dtRecord.Rows[0];
             }
             private void bwSaveRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
             {
                 SaveRecordsEnd();
+                if (e.Error != null) System.Windows.Forms.MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 if (isCurrencyLost)
                 {
