@@ -126,6 +126,8 @@ namespace Velsabex.Forms
             catch(Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                bwDownload.CancelAsync();
+                return;
             }
             LoadCustomerInfo(dsRecord);
         }
@@ -156,6 +158,16 @@ namespace Velsabex.Forms
 
         private void BindDataControls()
         {
+            txtName.DataBindings.Clear();
+            txtAddress.DataBindings.Clear();
+            txtContactNo.DataBindings.Clear();
+            txtJobTitle.DataBindings.Clear();
+            cbxRule.DataBindings.Clear();
+            chkIsActive.DataBindings.Clear();
+            txtEnteredBy.DataBindings.Clear();
+            txtDateEntered.DataBindings.Clear();
+            txtLastModifiedBy.DataBindings.Clear();
+            txtDateModified.DataBindings.Clear();
             txtName.DataBindings.Add("Text", dtRecord, "FullName");
             txtAddress.DataBindings.Add("Text", dtRecord, "Address");
             txtContactNo.DataBindings.Add("Text", dtRecord, "ContactNo");
@@ -300,6 +312,7 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             SaveRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (isCurrencyLost)
             {
                 DownloadRecords();
@@ -352,6 +365,7 @@ namespace Velsabex.Forms
                 {
                     if (!IsValidPasswordEntry()) return;
                 }
+                else if (!IsValidPasswordEntry()) return;
             }
             else
             {
