@@ -126,6 +126,7 @@ namespace Velsabex.Forms
 
         private void DeleteSelected()
         {
+            if (gvList.GetFocusedRowCellValue("PK") == null) return;
             strSelectedPK = gvList.GetFocusedRowCellValue("PK").ToString();
             DeleteSelectedStart();
 
