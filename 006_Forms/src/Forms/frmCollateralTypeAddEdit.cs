@@ -304,6 +304,8 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.SaveRecordsEnd();
+            if (e.Error != null)
+                strErrorMsg = e.Error.ToString();
             ShowErrorMsg("Saving Record Failed!");
 
             if (isCurrencyLost)
