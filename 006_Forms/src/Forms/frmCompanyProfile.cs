@@ -676,7 +676,7 @@ namespace Velsabex.Forms
             ctrlCover.Dock = System.Windows.Forms.DockStyle.None;
 
             tabRecord.Enabled = true;
-            btnSave.Enabled = true;
+            btnSave.Enabled = dtRecord != null;
         }
 
         private void DownloadRecords()
@@ -864,6 +864,7 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             SaveRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             if (isCurrencyLost)
             {
