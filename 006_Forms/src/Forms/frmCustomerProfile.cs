@@ -134,6 +134,7 @@ namespace Velsabex.Forms
 
         private void DeleteSelected()
         {
+            if (gvList.FocusedRowHandle < 0) return;
             strSelectedPK = gvList.GetFocusedRowCellValue("PK").ToString();
             DeleteSelectedStart();
 
