@@ -124,6 +124,8 @@ namespace Velsabex.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                bwDownload.CancelAsync();
+                return;
             }
 
             LoadRecordInfo(ds);
@@ -261,6 +263,7 @@ namespace Velsabex.Forms
         private void bwDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DownloadRecordsEnd();
+            btnSave.Enabled = dtRecord != null;
         }
 
         #endregion
@@ -346,7 +349,7 @@ namespace Velsabex.Forms
                 return;
             }
 
-            dtRecord.Rows[0]["AreaName"] = lkpArea.Text;
+            this.Invoke((MethodInvoker)delegate { dtRecord.Rows[0]["AreaName"] = lkpArea.Text; });
 
             isSavingSuccess = true;
             drRowChanged = dtRecord.Rows[0];
@@ -355,6 +358,7 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             SaveRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             if (isCurrencyLost)
             {
