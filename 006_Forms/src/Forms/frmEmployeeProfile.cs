@@ -126,7 +126,9 @@ namespace Velsabex.Forms
 
         private void DeleteSelected()
         {
-            strSelectedPK = gvList.GetFocusedRowCellValue("PK").ToString();
+            object focusedPK = gvList.GetFocusedRowCellValue("PK");
+            if (gvList.FocusedRowHandle < 0 || focusedPK == null) return;
+            strSelectedPK = focusedPK.ToString();
             DeleteSelectedStart();
 
             if (!bwDeleteSelected.IsBusy) { bwDeleteSelected.RunWorkerAsync(); }
@@ -266,6 +268,7 @@ namespace Velsabex.Forms
             {
                 if (action == "new")
                 {
+                    if (dtEmployeeList == null) { DownloadRecords(); return; }
                     DataRow drNew = dtEmployeeList.NewRow();
                     RecordsetHelper.SyncronizeDataRowValues(changedRow, ref drNew);
                     dtEmployeeList.Rows.Add(drNew);
