@@ -224,6 +224,7 @@ namespace Velsabex.Forms {
                 return;
             } catch (Exception ex) {
                 MessageBox.Show(ex.ToString());
+                return;
             }
 
             this.isDeletionSucceeded = true;
@@ -278,7 +279,7 @@ namespace Velsabex.Forms {
         private void ReceiveRowChanged(DataRow changedRow, string action = "") {
             if (this.InvokeRequired) {
                 frmEditLoan.EventRowChangedHandler d = new frmEditLoan.EventRowChangedHandler(ReceiveRowChanged);
-                this.Invoke(d, null, "");
+                this.Invoke(d, changedRow, action);
             } else {                
                 if (action == "new") {
                     this.dtRecords.Rows.Add(changedRow.ItemArray);
@@ -363,6 +364,7 @@ namespace Velsabex.Forms {
             System.Data.DataSet ds = new System.Data.DataSet();
             DataTable dtReceipts = new DataTable();
 
+            if (dtRecords == null) { return; }
             dtReceipts = dtRecords.Copy();
 
             if (this.gvList.RowFilter != "") {
