@@ -281,6 +281,8 @@ namespace Velsabex.Forms
                 tabRecord.SelectedTab = tpGeneral;
                 DownloadRecords();
             }
+            else if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         #endregion SaveRecord
 
