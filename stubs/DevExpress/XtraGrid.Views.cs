@@ -150,6 +150,17 @@ namespace DevExpress.XtraGrid.Views.Base
 			if (GetDataRow(rowHandle) != null) rows.Delete(rowHandle);
 		}
 
+		// Posts the cell being edited, and its row, to the DataTable.
+		public void CloseEditor()
+		{
+			if (GridControl != null) GridControl.EndEdit();
+		}
+
+		public void UpdateCurrentRow()
+		{
+			if (GridControl != null) GridControl.EndEdit();
+		}
+
 		public void ClearColumnsFilter()
 		{
 			filters.Clear();

@@ -465,7 +465,7 @@ namespace DevExpress.XtraGrid
 		}
 
 		// Posts the cell and row being edited to the DataTable, as the grid does when it loses focus.
-		private void EndEdit()
+		internal void EndEdit()
 		{
 			try
 			{

@@ -543,6 +543,7 @@ namespace Velsabex.Forms
         private void bwDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DownloadRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Downloading Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             CheckUserRights();
         }
 
@@ -633,6 +634,8 @@ namespace Velsabex.Forms
         {
             SaveRecordsEnd();
 
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
             if (isSavingSuccess)
             {
                 if (EventDataChangedEvent != null) EventDataChangedEvent(dtRecord, "");
@@ -651,6 +654,8 @@ namespace Velsabex.Forms
         {
             errpRequireInput.Clear();
             lblErrorInfo.Text = "";
+            gvList.CloseEditor();
+            gvList.UpdateCurrentRow();
             if (dtRecord == null) return;
 
             foreach (DataRow dr in dtRecord.Rows)
