@@ -126,7 +126,9 @@ namespace Velsabex.Forms
 
         private void DeleteSelected()
         {
-            strSelectedPK = gvList.GetFocusedRowCellValue("PK").ToString();
+            object objPK = gvList.GetFocusedRowCellValue("PK");
+            if (objPK == null) return;
+            strSelectedPK = objPK.ToString();
             DeleteSelectedStart();
 
             if (!bwDeleteSelected.IsBusy) { bwDeleteSelected.RunWorkerAsync(); }
@@ -264,6 +266,7 @@ namespace Velsabex.Forms
             if (InvokeRequired) { frmUsersAddEdit.EventRowChangedHandler d = new frmUsersAddEdit.EventRowChangedHandler(ReceiveRowChanged); Invoke(d, new object[2] { changedRow, action }); }
             else
             {
+                if (dtUserList == null) { DownloadRecords(); return; }
                 if (action == "new")
                 {
                     DataRow drNew = dtUserList.NewRow();
