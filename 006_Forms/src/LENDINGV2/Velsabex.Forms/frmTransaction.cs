@@ -251,6 +251,7 @@ namespace Velsabex.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                return;
             }
             isDeletionSucceeded = true;
         }
@@ -311,7 +312,7 @@ namespace Velsabex.Forms
             if (this.InvokeRequired)
             {
                 frmTransactionAddEdit.EventRowChangedHandler MyDelegate = new frmTransactionAddEdit.EventRowChangedHandler(this.ReceiveRowChanged);
-                this.Invoke(MyDelegate, new object[] { null, "" });
+                this.Invoke(MyDelegate, new object[] { changedRow, action });
             }
             else
             {
