@@ -316,6 +316,7 @@ namespace Velsabex.Controls
 			catch(System.Exception ex)
 			{
 				MessageBox.Show(ex.ToString());
+				return;
 			}
 			
 			isDeletionSucceeded = true;
@@ -368,7 +369,7 @@ namespace Velsabex.Controls
 			if(this.InvokeRequired)
 			{
 				Forms.frmLoanDetailsCollateralAE.EventRowChangedHandler myDelegate = new Velsabex.Forms.frmLoanDetailsCollateralAE.EventRowChangedHandler(ReceiveRowChanged);
-				this.Invoke(myDelegate, new object[] { null, "" });
+				this.Invoke(myDelegate, new object[] { changedRow, action });
 			}
 			else
 			{
