@@ -134,6 +134,8 @@ namespace Velsabex.Forms
             catch (Exception err)
             {
                 MessageBox.Show(err.ToString());
+                bwDownload.CancelAsync();
+                return;
             }
 
             LoadCustomerInfo(dsRecord);
@@ -312,6 +314,7 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             SaveRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (isCurrencyLost) { DownloadRecords(); }
             
             if (isSavingSuccess)
