@@ -425,6 +425,8 @@ namespace Velsabex.Forms
                 catch (Exception exception)
                 {
                     MessageBox.Show(exception.ToString());
+                    this.bwDownload.CancelAsync();
+                    return;
                 }
                 this.LoadRecordInfo(objDataSource);
             }
@@ -531,6 +533,11 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.SaveRecordsEnd();
+            if (e.Error != null && !this.isSavingSuccess)
+            {
+                MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             if (this.isCurrencyLost)
             {
                 this.DownloadRecords();
