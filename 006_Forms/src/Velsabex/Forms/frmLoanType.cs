@@ -205,6 +205,7 @@ namespace Velsabex.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                return;
             }
 
             isDeletionSucceeded = true;
@@ -262,7 +263,7 @@ namespace Velsabex.Forms
 
         private void ReceiveRowChanged(DataRow changedRow, string action)
         {
-            if (InvokeRequired) { frmLoanTypeAddEdit.EventRowChangedHandler d = new frmLoanTypeAddEdit.EventRowChangedHandler(ReceiveRowChanged); Invoke(d, new object[2] { changedRow, "" }); }
+            if (InvokeRequired) { frmLoanTypeAddEdit.EventRowChangedHandler d = new frmLoanTypeAddEdit.EventRowChangedHandler(ReceiveRowChanged); Invoke(d, new object[2] { changedRow, action }); }
             else
             {
                 if (action == "new")
