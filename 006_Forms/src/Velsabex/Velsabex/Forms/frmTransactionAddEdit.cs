@@ -127,6 +127,8 @@ namespace Velsabex.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                bwDownload.CancelAsync();
+                return;
             }
 
             LoadCustomerInfo(objDataSource);
@@ -324,7 +326,7 @@ namespace Velsabex.Forms
                 bwSaveRecord.CancelAsync();
                 return;
             }
-            rowChanged["ClientName"] = txtCustomerName.Text;
+            this.Invoke((MethodInvoker)delegate { rowChanged["ClientName"] = txtCustomerName.Text; });
             drRowChanged = (DataRow)dtRecord.Rows[0];
             isSavingSuccess = true;
 
@@ -333,6 +335,7 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             SaveRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             if (isCurrencyLost)
             {
                 DownloadRecords();
