@@ -184,6 +184,8 @@ namespace Velsabex.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                bwDownload.CancelAsync();
+                return;
             }
 
             // Load the datasource
@@ -218,6 +220,7 @@ namespace Velsabex.Forms
             lkpArea.Properties.DataSource = dtArea;
             if (dtPosition != null) Common.Utils.Controls.FillComboBox(ref cbxPosition, "Value", dtPosition.Rows);
 
+            foreach (Control c in new Control[] { txtName, txtAddress, txtContactNo, cbxPosition, lkpArea, chkIsActive, txtEnteredBy, txtDateEntered, txtLastModifiedBy, txtDateModified }) c.DataBindings.Clear();
             txtName.DataBindings.Add("Text", dtRecord, "Name");
             txtAddress.DataBindings.Add("Text", dtRecord, "Address");
             txtContactNo.DataBindings.Add("Text", dtRecord, "ContactNo");
@@ -338,7 +341,7 @@ namespace Velsabex.Forms
                 return;
             }
 
-            dtRecord.Rows[0]["AreaName"] = lkpArea.Text;
+            this.Invoke((MethodInvoker)delegate { dtRecord.Rows[0]["AreaName"] = lkpArea.Text; });
 
             isSavingSuccess = true;
 
@@ -348,6 +351,10 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             SaveRecordsEnd();
+
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Saving Record Failed!",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             if (isCurrencyLost)
             {
