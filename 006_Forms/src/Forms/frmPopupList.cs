@@ -508,6 +508,7 @@ namespace Velsabex.Forms
         private void bwDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DownloadRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Downloading Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             CheckUserRights();
         }
 
@@ -598,6 +599,8 @@ namespace Velsabex.Forms
         {
             SaveRecordsEnd();
 
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
             if (isSavingSuccess)
             {
                 // The callers refill their combos from these rows: drop the removed ones.
@@ -618,6 +621,8 @@ namespace Velsabex.Forms
         {
             errpRequireInput.Clear();
             lblErrorInfo.Text = "";
+            gvList.CloseEditor();
+            gvList.UpdateCurrentRow();
             if (dtRecord == null) return;
 
             foreach (DataRow dr in dtRecord.Rows)
