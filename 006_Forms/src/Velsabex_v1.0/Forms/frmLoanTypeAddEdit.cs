@@ -141,6 +141,8 @@ namespace Velsabex.Forms
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                bwDownload.CancelAsync();
+                return;
             }
 
             LoadRecordInfo(ds);
@@ -198,6 +200,7 @@ namespace Velsabex.Forms
         private void bwDownload_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.DownloadRecordsEnd();
+            btnSave.Enabled = dtRecord != null;
         }
         #endregion
 
@@ -320,6 +323,7 @@ namespace Velsabex.Forms
         private void bwSaveRecord_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.SaveRecordsEnd();
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Saving Record Failed!", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             if (isCurrencyLost)
             {
