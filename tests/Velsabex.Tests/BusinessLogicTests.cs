@@ -1,5 +1,8 @@
+extern alias app;
+
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using BusinessLogic;
 using Common;
@@ -7,6 +10,7 @@ using Common.Utils;
 using DataAccess.Generic;
 using Xunit;
 using static Velsabex.Tests.TestDatabase;
+using OleDbConnection = app::System.Data.OleDb.OleDbConnection;
 
 namespace Velsabex.Tests
 {
@@ -136,9 +140,16 @@ namespace Velsabex.Tests
             values = PopupList.GetDataset("Living Status").Tables[0];
             Assert.Equal(before + 1, values.Rows.Count);
             Assert.Equal("LivingStatus", values.Select("Value='Renting'")[0]["RecordType"]);
+            DataTable other = values.Copy(); // another user's list
             values.Select("Value='Renting'")[0].Delete();
             PopupList.SaveRecord(values, "Living Status");
             Assert.Equal(before, PopupList.GetDataset("LivingStatus").Tables[0].Rows.Count);
+
+            // the other user's added value is saved though the value he deletes is gone already
+            AddRow(other, "Value", "Boarding");
+            other.Select("Value='Renting'")[0].Delete();
+            PopupList.SaveRecord(other, "Living Status");
+            Assert.Single(PopupList.GetDataset("LivingStatus").Tables[0].Select("Value='Boarding'"));
         }
 
         [Fact]
@@ -329,6 +340,11 @@ namespace Velsabex.Tests
             DataTable errors = QuickDataAccess.GetDataTable("SELECT * FROM tb_ErrorList",
                 "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=errlog\\errorlogs.mdb");
             Assert.Contains("not in a correct format", (string)errors.Rows[0]["ErrorMsg"]);
+
+            // without an error log the error is still the one reported
+            OleDbConnection.ReleaseObjectPool();
+            File.Delete(Path.Combine(Folder, "errlog", "errorlogs.mdb"));
+            Assert.Contains("not in a correct format", Assert.Throws<MyException>(() => Area.GetDataset("x")).GetLastSavedErrorMsg());
         }
     }
 }

@@ -135,6 +135,18 @@ namespace Velsabex.Tests
         }
 
         [Fact]
+        public void TermsList_SavedWithItsKey_TakesTheCellBeingTyped()
+        {
+            frmTermsList form = Open<frmTermsList>("load_frmTermsList");
+
+            TypeCell(form, Row(Field<DataTable>(form, "dtRecord"), "TermName", "Weeks"), "Days", "14");
+            Find<Button>(form, "btnSave").PerformClick(); // Alt+S: the focus stays in the cell
+            Until(() => !main.MdiChildren.Contains(form));
+
+            Assert.Equal(new[] { "Days 1", "Months 30", "Weeks 14" }, Values("SELECT [TermName] || ' ' || [Days] FROM tb_Terms"));
+        }
+
+        [Fact]
         public void CompanyProfile_NeedsAName_AndItsSavedValuesAreThoseTheProgramUses()
         {
             frmCompanyProfile form = Open<frmCompanyProfile>("load_frmCompanyProfile");

@@ -189,6 +189,27 @@ namespace Velsabex.Tests
         }
 
         [Fact]
+        public void AreaAddEdit_SavedAfterAnotherUsersChange_ShowsThatChange()
+        {
+            string north = NewArea("North").ToString();
+            frmArea list = Open<frmArea>("load_frmArea");
+
+            SelectRow(list, "AreaName", "North");
+            Dialog<frmAreaAddEdit>(list, "btnEdit", d =>
+            {
+                DataRow other = Area.GetDataset(north).Tables[0].Rows[0];
+                other["AreaName"] = "Northern";
+                Area.SaveRecord(other, false);
+                Find<TextBox>(d, "txtEncharge").Text = "Ben";
+                Save(d);
+                Until(() => Ready(d));
+                Assert.Contains(Messages, m => m.StartsWith("Some changes made by other user has been detected."));
+                Assert.Equal("Northern", Find<TextBox>(d, "txtAreaName").Text);
+                Find<Button>(d, "btnCancel").PerformClick();
+            });
+        }
+
+        [Fact]
         public void EmployeeList_AddsAnEmployeeWithPositionAndArea_AndEditsHim()
         {
             int area = NewArea("Downtown");
@@ -244,11 +265,19 @@ namespace Velsabex.Tests
             frmUsers list = Open<frmUsers>("load_frmUsers");
 
             SelectRow(list, "FullName", "Carla Clerk");
+            Dialog<frmUsersAddEdit>(list, "btnEdit", d =>
+            {
+                Find<TextBox>(d, "txtPassword").Text = "";
+                Assert.False(Save(d));
+                Assert.Equal("Please enter password.", Find<Label>(d, "lblErrorInfo").Text);
+                Find<Button>(d, "btnCancel").PerformClick();
+            });
             Dialog<frmUsersAddEdit>(list, "btnEdit", d => { Find<TextBox>(d, "txtJobTitle").Text = "Cashier"; Save(d); });
 
             Assert.Equal("Cashier", Rows(list).Select("FullName='Carla Clerk'")[0]["JobTitle"]);
             Assert.Equal("Administrator", SharedVariables.CurrentUserInfo.FullName);
             Assert.Equal(Encryption.Encode("admin"), SharedVariables.CurrentUserInfo.EncodedUsername);
+            Assert.Equal("secret", Encryption.Decode(UserProfile.GetDataset(user["PK"].ToString()).Tables[0].Rows[0]["Password"].ToString(), 256));
         }
 
         [Fact]
