@@ -116,7 +116,7 @@ namespace BusinessLogic
             tb_ClientProfileCoMakersDate coMakersData = null;
             tb_ClientProfilePersonalReferences personalReference = null;
             tb_ClientProfilePropertyOwned propertyOwned = null;
-            DataRow drapCardStats = null;
+            DataRow drTargetRecord = null;
 
 			int iRetVal = 0;
 			OleDbTransaction dbsTrans = null;
@@ -152,14 +152,14 @@ namespace BusinessLogic
                         dependents.Transaction = dbsTrans;
                         foreach(DataRow row in dtDependents.Rows)
 						{
-							drapCardStats = row;
-							drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileDependents");
-							drapCardStats["ClientFK"] = drRecord["PK"];
-							drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
-							if(AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = dependents.Insert(drapCardStats);
+							drTargetRecord = row;
+							drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileDependents");
+							drTargetRecord["ClientFK"] = drRecord["PK"];
+							drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
+							if(AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = dependents.Insert(drTargetRecord);
 						}
                     }
 
@@ -171,14 +171,14 @@ namespace BusinessLogic
                         coMakersData.Transaction = dbsTrans;
                         foreach (DataRow row in dtCoMakersData.Rows)
                         {
-                            drapCardStats = row;
-                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileCoMakersDate");
-                            drapCardStats["ClientFK"] = drRecord["PK"];
-                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = coMakersData.Insert(drapCardStats);
+                            drTargetRecord = row;
+                            drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileCoMakersDate");
+                            drTargetRecord["ClientFK"] = drRecord["PK"];
+                            drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = coMakersData.Insert(drTargetRecord);
                         }
                     }
 
@@ -190,14 +190,14 @@ namespace BusinessLogic
                         personalReference.Transaction = dbsTrans;
                         foreach (DataRow row in dtPersonalReferences.Rows)
                         {
-                            drapCardStats = row;
-                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePersonalReferences");
-                            drapCardStats["ClientFK"] = drRecord["PK"];
-                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = personalReference.Insert(drapCardStats);
+                            drTargetRecord = row;
+                            drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePersonalReferences");
+                            drTargetRecord["ClientFK"] = drRecord["PK"];
+                            drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = personalReference.Insert(drTargetRecord);
                         }
                     }
 
@@ -209,14 +209,14 @@ namespace BusinessLogic
                         propertyOwned.Transaction = dbsTrans;
                         foreach (DataRow row in dtPropertyOwned.Rows)
                         {
-                            drapCardStats = row;
-                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePropertyOwned");
-                            drapCardStats["ClientFK"] = drRecord["PK"];
-                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = propertyOwned.Insert(drapCardStats);
+                            drTargetRecord = row;
+                            drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePropertyOwned");
+                            drTargetRecord["ClientFK"] = drRecord["PK"];
+                            drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = propertyOwned.Insert(drTargetRecord);
                         }
                     }
 
@@ -236,7 +236,7 @@ namespace BusinessLogic
                     DataRow[] addedRows = null;
                     DataRow[] modifiedRows = null;
                     DataRow[] deletedRows = null;
-                    DataRow drStatsRow = null;
+                    DataRow drChild = null;
 
                     //dependents
                     if (dtDependents != null)
@@ -252,34 +252,34 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileDependents");
-                            drapCardStats["ClientFK"] = drRecord["PK"];
-                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = dependents.Insert(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileDependents");
+                            drTargetRecord["ClientFK"] = drRecord["PK"];
+                            drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = dependents.Insert(drTargetRecord);
                         }
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            dependents.WhereClause = "WHERE PK=" + drapCardStats["PK"];
-                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
-                            iRetVal = dependents.Update(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            dependents.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
+                            drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            iRetVal = dependents.Update(drTargetRecord);
                         }
 
                         foreach (DataRow row in deletedRows)
                         {
-                            drStatsRow = row;
-                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileDependents WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
-                            iRetVal = dependents.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                            drChild = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileDependents WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = dependents.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
                         }
                     }
 
@@ -297,34 +297,34 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileCoMakersDate");
-                            drapCardStats["ClientFK"] = drRecord["PK"];
-                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = coMakersData.Insert(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileCoMakersDate");
+                            drTargetRecord["ClientFK"] = drRecord["PK"];
+                            drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = coMakersData.Insert(drTargetRecord);
                         }
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            coMakersData.WhereClause = "WHERE PK=" + drapCardStats["PK"];
-                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
-                            iRetVal = coMakersData.Update(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            coMakersData.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
+                            drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            iRetVal = coMakersData.Update(drTargetRecord);
                         }
 
                         foreach (DataRow row in deletedRows)
                         {
-                            drStatsRow = row;
-                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileCoMakersDate WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
-                            iRetVal = coMakersData.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                            drChild = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileCoMakersDate WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = coMakersData.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
                         }
                     }
 
@@ -342,34 +342,34 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePersonalReferences");
-                            drapCardStats["ClientFK"] = drRecord["PK"];
-                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = personalReference.Insert(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePersonalReferences");
+                            drTargetRecord["ClientFK"] = drRecord["PK"];
+                            drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = personalReference.Insert(drTargetRecord);
                         }
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            personalReference.WhereClause = "WHERE PK=" + drapCardStats["PK"];
-                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
-                            iRetVal = personalReference.Update(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            personalReference.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
+                            drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            iRetVal = personalReference.Update(drTargetRecord);
                         }
 
                         foreach (DataRow row in deletedRows)
                         {
-                            drStatsRow = row;
-                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePersonalReferences WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
-                            iRetVal = personalReference.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                            drChild = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePersonalReferences WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = personalReference.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
                         }
                     }
 
@@ -388,34 +388,34 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            drapCardStats["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePropertyOwned");
-                            drapCardStats["ClientFK"] = drRecord["PK"];
-                            drapCardStats["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 1;
-                            iRetVal = propertyOwned.Insert(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePropertyOwned");
+                            drTargetRecord["ClientFK"] = drRecord["PK"];
+                            drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            iRetVal = propertyOwned.Insert(drTargetRecord);
                         }
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drStatsRow = row;
-                            drapCardStats = drStatsRow;
-                            propertyOwned.WhereClause = "WHERE PK=" + drapCardStats["PK"];
-                            drapCardStats["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
-                            drapCardStats["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
-                            drapCardStats["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
-                            if (AppSettings.IsWorkOffline) drapCardStats["OfflineAction"] = 2;
-                            iRetVal = propertyOwned.Update(drapCardStats);
+                            drChild = row;
+                            drTargetRecord = drChild;
+                            propertyOwned.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
+                            drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
+                            drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
+                            drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            iRetVal = propertyOwned.Update(drTargetRecord);
                         }
 
                         foreach (DataRow row in deletedRows)
                         {
-                            drStatsRow = row;
-                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePropertyOwned WHERE [PK]=" + drStatsRow["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
-                            iRetVal = propertyOwned.DeleteByKey(drStatsRow["PK", DataRowVersion.Original].ToString());
+                            drChild = row;
+                            if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePropertyOwned WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
+                            iRetVal = propertyOwned.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
                         }
                     }
 

@@ -23,7 +23,7 @@ namespace Common.Utils
 		/// <param name="milisecondsTimeOut">Suspended time</param>
 		public static void WaitThread(int iteration, int milisecondsTimeOut)
 		{
-			for (int thdReadDBValue = 0; thdReadDBValue < iteration; thdReadDBValue++)
+			for (int i = 0; i < iteration; i++)
 			{
 				System.Threading.Thread.Sleep(milisecondsTimeOut);
 			}

@@ -21,7 +21,7 @@ namespace BusinessLogic
 			OleDbConnection cacheConn			= null;
 			OleDbTransaction transaction		= null;
 			OleDbCommand cmdInsert				= null;
-			OleDbCommand cmduTaskRunner			= null;
+			OleDbCommand cmdToDoSQL			= null;
 			DataTable tableList					= null;
 			int ret								= 0;
 			DataTable tmp						= null;
@@ -50,13 +50,13 @@ namespace BusinessLogic
 
 					if (tmp != null)
 					{
-						cmduTaskRunner = new OleDbCommand();
-						cmduTaskRunner.Connection  = dataConn;
-						cmduTaskRunner.Transaction = transaction;
+						cmdToDoSQL = new OleDbCommand();
+						cmdToDoSQL.Connection  = dataConn;
+						cmdToDoSQL.Transaction = transaction;
 						foreach (DataRow drSQL in tmp.Rows)
 						{
-							cmduTaskRunner.CommandText	= drSQL["SQL"].ToString();
-							cmduTaskRunner.ExecuteNonQuery();
+							cmdToDoSQL.CommandText	= drSQL["SQL"].ToString();
+							cmdToDoSQL.ExecuteNonQuery();
 							ret++;
 						}
 					}

@@ -35,14 +35,14 @@ namespace Common.Utils.Imaging
 			}
 
 			Image imgMerge = new Bitmap(width,height);
-			Graphics grpfeaturedPrint = null;
+			Graphics grpMerge = null;
 			try
 			{
-				grpfeaturedPrint = Graphics.FromImage(imgMerge);
+				grpMerge = Graphics.FromImage(imgMerge);
 				
-				grpfeaturedPrint.FillRectangle(System.Drawing.Brushes.White,new Rectangle(0,0,width,height));
-				grpfeaturedPrint.DrawImage(img1, margin,margin, img1.Width, img1.Height);
-				grpfeaturedPrint.DrawImage(img2, margin, img1.Height + margin + nextPageDistance, img2.Width, img2.Height);
+				grpMerge.FillRectangle(System.Drawing.Brushes.White,new Rectangle(0,0,width,height));
+				grpMerge.DrawImage(img1, margin,margin, img1.Width, img1.Height);
+				grpMerge.DrawImage(img2, margin, img1.Height + margin + nextPageDistance, img2.Width, img2.Height);
 				
 			}
 			catch(Exception ex)

@@ -13,22 +13,22 @@ namespace Common.Utils
             DataRow rowReturn = null;
             DataTable tableSource = null;
             DataTable tableTarget = null;
-            bool True = false;
+            bool isInSource = false;
             //
             tableSource = rowSource.Table.Clone();
             tableTarget = rowTarget.Table.Clone();
             //
             for (int i = 0; i < tableTarget.Columns.Count; i++)
             {
-                True = false;
+                isInSource = false;
                 for (int j = 0; j < tableSource.Columns.Count; j++)
                 {
                     if (tableTarget.Columns[i].ColumnName == tableSource.Columns[j].ColumnName)
                     {
-                        True = true;
+                        isInSource = true;
                     }
                 }
-                if(True != true)
+                if(isInSource != true)
                 {
                     tableTarget.Columns.Remove(tableTarget.Columns[i]);
                     i--;
