@@ -67,7 +67,7 @@ namespace BusinessLogic
             }
             catch (Exception)
             {
-                throw new MyException("Cannot delete the selected record because other record is using it.", 1002);
+                throw new MyException("Cannot delete the selected record because other record is using it.", MyExceptionType.RecordHasReferenceException);
             }
             finally
             {
@@ -85,7 +85,7 @@ namespace BusinessLogic
 
             if (ret == 0)
             {
-                throw new MyException("Unable to delete the selected record", 1001);
+                throw new MyException("Unable to delete the selected record", MyExceptionType.Only1RecordIsChangedByCUDException);
             }            
         }
 
@@ -122,7 +122,7 @@ namespace BusinessLogic
                     drRecord ["ConcurrencyId"]          = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsCollateral");
 
                     if (SharedVariables.AppSettings.IsWorkOffline)
-                        drRecord ["OfflineAction"]      = 1;
+                        drRecord ["OfflineAction"]      = (int)DBAction.Added;
 
                     ret                                     = tb_LoanDetailsCollateral.Insert(drRecord);
 
@@ -143,7 +143,7 @@ namespace BusinessLogic
                             drTargetRecord ["ConcurrencyId"]      = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsCollateralDetails");
 
                             if (SharedVariables.AppSettings.IsWorkOffline)
-                                drTargetRecord ["OfflineAction"]  = 1;
+                                drTargetRecord ["OfflineAction"]  = (int)DBAction.Added;
 
                             ret                                             = tbCollateralDetails.Insert(drTargetRecord);
                         }
@@ -159,7 +159,7 @@ namespace BusinessLogic
                     drRecord ["ConcurrencyId"]       = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsCollateral");
 
                     if (SharedVariables.AppSettings.IsWorkOffline)
-                        drRecord ["OfflineAction"]   = 2;
+                        drRecord ["OfflineAction"]   = (int)DBAction.Modified;
 
                     ret                                     = tb_LoanDetailsCollateral.Update(drRecord);
 
@@ -190,7 +190,7 @@ namespace BusinessLogic
                             drTargetRecord ["ConcurrencyId"]   = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsCollateralDetails");
 
                             if (SharedVariables.AppSettings.IsWorkOffline)
-                                drTargetRecord ["OfflineAction"] = 1;
+                                drTargetRecord ["OfflineAction"] = (int)DBAction.Added;
 
                             ret                                         = tbCollateralDetails.Insert(drTargetRecord);
                         }
@@ -206,7 +206,7 @@ namespace BusinessLogic
                             drTargetRecord ["ConcurrencyId"]  = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsCollateralDetails");
 
                             if (SharedVariables.AppSettings.IsWorkOffline)
-                                drTargetRecord ["OfflineAction"] = 2;
+                                drTargetRecord ["OfflineAction"] = (int)DBAction.Modified;
 
                             ret                                          = tbCollateralDetails.Update(drTargetRecord);
                         }

@@ -66,7 +66,7 @@ namespace BusinessLogic
             }
             catch (Exception )
             {
-                throw new MyException ("Cannot delete the selected record because other record is using it.",1002);
+                throw new MyException ("Cannot delete the selected record because other record is using it.",MyExceptionType.RecordHasReferenceException);
             }
             finally
             {
@@ -84,7 +84,7 @@ namespace BusinessLogic
 
             if (ret == 0)
             {
-                throw new MyException ("Unable to delete the selected record",1001);
+                throw new MyException ("Unable to delete the selected record",MyExceptionType.Only1RecordIsChangedByCUDException);
             }
         }
 

@@ -97,7 +97,7 @@ namespace BusinessLogic
 			}
 			if (nRecordsAffected == 0)
 			{
-				throw new MyException("Unable to delete the selected record", 1001);
+				throw new MyException("Unable to delete the selected record", MyExceptionType.Only1RecordIsChangedByCUDException);
 			}
 		}
 
@@ -140,7 +140,7 @@ namespace BusinessLogic
 					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanType");
 
 					if (AppSettings.IsWorkOffline)
-						drRecord["OfflineAction"] = 1;//insert
+						drRecord["OfflineAction"] = (int)DBAction.Added;//insert
 				
 					nRecordsAffected = dac.Insert(drRecord);
 					if(tbLoanTypeOtherFee != null)
@@ -161,7 +161,7 @@ namespace BusinessLogic
 							dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanTypeOtherFee");
 
 							if (AppSettings.IsWorkOffline)
-								dr["OfflineAction"] = 1;//insert
+								dr["OfflineAction"] = (int)DBAction.Added;//insert
 
 							nRecordsAffected = dacLoanTypeOtherFee.Insert(dr);
 							
@@ -178,7 +178,7 @@ namespace BusinessLogic
 					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanType");
 					
 					if (AppSettings.IsWorkOffline)
-						drRecord["OfflineAction"] = 2;//update
+						drRecord["OfflineAction"] = (int)DBAction.Modified;//update
 
 					nRecordsAffected = dac.Update(drRecord);
 					DataRow[] arrAdded = null;
@@ -204,7 +204,7 @@ namespace BusinessLogic
 							dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanTypeOtherFee");
 
 							if (AppSettings.IsWorkOffline)
-								dr["OfflineAction"] = 1;//insert
+								dr["OfflineAction"] = (int)DBAction.Added;//insert
 
 							nRecordsAffected += dacLoanTypeOtherFee.Insert(dr);
 						}
@@ -219,7 +219,7 @@ namespace BusinessLogic
 							dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanTypeOtherFee");
 					
 							if (AppSettings.IsWorkOffline)
-								dr["OfflineAction"] = 2;//update
+								dr["OfflineAction"] = (int)DBAction.Modified;//update
 
 							nRecordsAffected += dacLoanTypeOtherFee.Update(dr);
 						}

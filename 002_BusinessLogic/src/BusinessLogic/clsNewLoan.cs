@@ -81,7 +81,7 @@ namespace BusinessLogic
 					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_Loan");
 
 					if (AppSettings.IsWorkOffline)
-						drRecord["OfflineAction"] = 1;//insert
+						drRecord["OfflineAction"] = (int)DBAction.Added;//insert
 				
 					nRecordsAffected = dac.Insert(drRecord);
 					if(dtLoanDetailsOtherFee != null)
@@ -102,7 +102,7 @@ namespace BusinessLogic
 							dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsOtherFee");
 
 							if (AppSettings.IsWorkOffline)
-								dr["OfflineAction"] = 1;//insert
+								dr["OfflineAction"] = (int)DBAction.Added;//insert
 
 							nRecordsAffected = dacLoanDetailsOtherFee.Insert(dr);
 							
@@ -119,7 +119,7 @@ namespace BusinessLogic
 					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_Loan");
 					
 					if (AppSettings.IsWorkOffline)
-						drRecord["OfflineAction"] = 2;//update
+						drRecord["OfflineAction"] = (int)DBAction.Modified;//update
 
 					nRecordsAffected = dac.Update(drRecord);
 					DataRow[] arrAdded = null;
@@ -145,7 +145,7 @@ namespace BusinessLogic
 							dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsOtherFee");
 
 							if (AppSettings.IsWorkOffline)
-								dr["OfflineAction"] = 1;//insert
+								dr["OfflineAction"] = (int)DBAction.Added;//insert
 
 							nRecordsAffected = dacLoanDetailsOtherFee.Insert(dr);
 						}
@@ -160,7 +160,7 @@ namespace BusinessLogic
 							dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_LoanDetailsOtherFee");
 					
 							if (AppSettings.IsWorkOffline)
-								dr["OfflineAction"] = 2;//update
+								dr["OfflineAction"] = (int)DBAction.Modified;//update
 
 							nRecordsAffected = dacLoanDetailsOtherFee.Update(dr);
 						}

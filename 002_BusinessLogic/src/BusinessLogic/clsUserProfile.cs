@@ -79,7 +79,7 @@ namespace BusinessLogic
 			}
 			catch(Exception)
 			{
-				throw new MyException("Cannot delete the selected record because other record is using it.", 1002);
+				throw new MyException("Cannot delete the selected record because other record is using it.", MyExceptionType.RecordHasReferenceException);
 			}
 			finally
 			{
@@ -96,7 +96,7 @@ namespace BusinessLogic
 			}
 			if (nRecordsAffected == 0)
 			{
-				throw new MyException("Unable to delete the selected record", 1001);
+				throw new MyException("Unable to delete the selected record", MyExceptionType.Only1RecordIsChangedByCUDException);
 			}
 		}
 
@@ -137,7 +137,7 @@ namespace BusinessLogic
 					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_Users");
 
 					if (AppSettings.IsWorkOffline)
-						drRecord["OfflineAction"] = 1;//insert
+						drRecord["OfflineAction"] = (int)DBAction.Added;//insert
 				
 					nRecordsAffected = dac.Insert(drRecord);
 					
@@ -153,7 +153,7 @@ namespace BusinessLogic
 					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_Users");
 					
 					if (AppSettings.IsWorkOffline)
-						drRecord["OfflineAction"] = 2;//update
+						drRecord["OfflineAction"] = (int)DBAction.Modified;//update
 
 					nRecordsAffected = dac.Update(drRecord);
 				}

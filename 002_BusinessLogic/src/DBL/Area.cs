@@ -72,7 +72,7 @@ namespace BusinessLogic
             catch (Exception)
             {
                 //translate error above into something readable by the user
-                throw new MyException("Cannot delete the selected record because other record is using it.", 1002);
+                throw new MyException("Cannot delete the selected record because other record is using it.", MyExceptionType.RecordHasReferenceException);
             }
             finally
             {
@@ -91,7 +91,7 @@ namespace BusinessLogic
 
             if (iRetVal == 0)
             {
-                throw new MyException("Unable to delete the selected record", 1001);
+                throw new MyException("Unable to delete the selected record", MyExceptionType.Only1RecordIsChangedByCUDException);
             }
         }
 
@@ -122,7 +122,7 @@ namespace BusinessLogic
                     drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_Area");
 
                     // add new record
-                    if (AppSettings.IsWorkOffline) drRecord["OfflineAction"] = 1;
+                    if (AppSettings.IsWorkOffline) drRecord["OfflineAction"] = (int)DBAction.Added;
                     iRetVal = m.Insert(drRecord);
                 }
                 else //if update mode
@@ -134,7 +134,7 @@ namespace BusinessLogic
                     drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_Area");
 
                     // update the record
-                    if (AppSettings.IsWorkOffline) drRecord["OfflineAction"] = 2;
+                    if (AppSettings.IsWorkOffline) drRecord["OfflineAction"] = (int)DBAction.Modified;
                     iRetVal = m.Update(drRecord);
                 }
 

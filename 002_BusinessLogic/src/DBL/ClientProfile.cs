@@ -84,7 +84,7 @@ namespace BusinessLogic
 			catch (Exception)
 			{
 				//translate error above into something readable by the user
-				throw new MyException("Cannot delete the selected record because other record is using it.", 1002);
+				throw new MyException("Cannot delete the selected record because other record is using it.", MyExceptionType.RecordHasReferenceException);
 			}
 			finally
 			{
@@ -103,7 +103,7 @@ namespace BusinessLogic
 
 			if(iRetVal == 0)
 			{
-				throw new MyException ("Unable to delete the selected record", 1001);
+				throw new MyException ("Unable to delete the selected record", MyExceptionType.Only1RecordIsChangedByCUDException);
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace BusinessLogic
                     drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfile");
 
 					// add new record
-					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = 1;
+					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = (int)DBAction.Added;
 					iRetVal = m.Insert(drRecord);		
 	
                     //////////////////////////////////////////////
@@ -158,7 +158,7 @@ namespace BusinessLogic
 							drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
-							if(AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+							if(AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = dependents.Insert(drTargetRecord);
 						}
                     }
@@ -177,7 +177,7 @@ namespace BusinessLogic
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = coMakersData.Insert(drTargetRecord);
                         }
                     }
@@ -196,7 +196,7 @@ namespace BusinessLogic
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = personalReference.Insert(drTargetRecord);
                         }
                     }
@@ -215,7 +215,7 @@ namespace BusinessLogic
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = propertyOwned.Insert(drTargetRecord);
                         }
                     }
@@ -230,7 +230,7 @@ namespace BusinessLogic
 					drRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfile");
 
 					// update the record
-					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = 2;
+					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = (int)DBAction.Modified;
 					iRetVal = m.Update(drRecord);
 
                     DataRow[] addedRows = null;
@@ -259,7 +259,7 @@ namespace BusinessLogic
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = dependents.Insert(drTargetRecord);
                         }
 
@@ -271,7 +271,7 @@ namespace BusinessLogic
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = dependents.Update(drTargetRecord);
                         }
 
@@ -304,7 +304,7 @@ namespace BusinessLogic
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = coMakersData.Insert(drTargetRecord);
                         }
 
@@ -316,7 +316,7 @@ namespace BusinessLogic
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = coMakersData.Update(drTargetRecord);
                         }
 
@@ -349,7 +349,7 @@ namespace BusinessLogic
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = personalReference.Insert(drTargetRecord);
                         }
 
@@ -361,7 +361,7 @@ namespace BusinessLogic
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = personalReference.Update(drTargetRecord);
                         }
 
@@ -395,7 +395,7 @@ namespace BusinessLogic
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 1;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = propertyOwned.Insert(drTargetRecord);
                         }
 
@@ -407,7 +407,7 @@ namespace BusinessLogic
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
-                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = 2;
+                            if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = propertyOwned.Update(drTargetRecord);
                         }
 

@@ -82,7 +82,7 @@ namespace BusinessLogic
                         drTargetRecord ["ConcurrencyId"]= QuickDataAccess.GenerateConcurrency ("tb_PopupList" );
 
                         if (SharedVariables.AppSettings.IsWorkOffline)
-                            drTargetRecord ["OfflineAction"] = 1;
+                            drTargetRecord ["OfflineAction"] = (int)DBAction.Added;
 
                         ret     += tb_PopupList.Insert(drTargetRecord);
                     }
@@ -97,7 +97,7 @@ namespace BusinessLogic
                         drTargetRecord ["ConcurrencyId"]  = QuickDataAccess.GenerateConcurrency("tb_PopupList" );
                         
                         if (SharedVariables.AppSettings.IsWorkOffline)
-                            drTargetRecord ["OfflineAction"] = 2;
+                            drTargetRecord ["OfflineAction"] = (int)DBAction.Modified;
 
                         ret     += tb_PopupList.Update(drTargetRecord);
                     }

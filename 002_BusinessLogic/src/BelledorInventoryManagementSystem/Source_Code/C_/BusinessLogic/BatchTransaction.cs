@@ -81,7 +81,7 @@ namespace BusinessLogic
 			}
 			catch( Exception ex )
 			{
-                throw new MyException("Cannot delete the selected record because other record is using it.", 1002);
+                throw new MyException("Cannot delete the selected record because other record is using it.", MyExceptionType.RecordHasReferenceException);
 			}
 			finally
 			{
@@ -101,7 +101,7 @@ namespace BusinessLogic
 			
 			if( iRet == 0 )
 			{
-				throw new MyException("Unable to delete the selected record", 1001); 
+				throw new MyException("Unable to delete the selected record", MyExceptionType.Only1RecordIsChangedByCUDException); 
 			}
 	
 

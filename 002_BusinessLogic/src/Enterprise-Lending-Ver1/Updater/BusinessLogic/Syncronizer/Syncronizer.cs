@@ -78,7 +78,7 @@ namespace BusinessLogic
                             foreach (DataRow drValue in tmp.Rows) // loop into each table record
 							{
                                 // A live row changed offline (OfflineAction 2) is updated there, keeping its keys.
-                                bool isEdit = Convert.ToInt32(drValue["OfflineAction"]) == 2
+                                bool isEdit = Convert.ToInt32(drValue["OfflineAction"]) == (int)DBAction.Modified
                                     && QuickDataAccess.GetRecordCount(tableName, " WHERE [PK]=" + drValue["PK"]) > 0;
                                 cmdInsert.CommandText = isEdit ? updateSQL : insertSQL;
 
