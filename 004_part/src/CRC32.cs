@@ -50,8 +50,7 @@ namespace AdvancedFilesInformation.AdvancedFilesInformation
 
 		public CRC32()
 		{
-			var objCrc32Table = new int[256 + 1];
-			int[] crc32Table = objCrc32Table;
+			int[] crc32Table = new int[256 + 1];
 			int dwPolynomial = -306674912;
 			int dwCrc;
 			int i;

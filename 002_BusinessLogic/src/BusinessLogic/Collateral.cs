@@ -180,9 +180,7 @@ namespace BusinessLogic
 
                         foreach (DataRow _drChild in NewlyAddedRowLoanDetailsCollateralDetails)
                         {
-                            dr                                       = _drChild;
-
-                            drTargetRecord                           = dr;
+                            drTargetRecord                           = _drChild;
                             drTargetRecord ["PK"]                    = QuickDataAccess.GeneratePK("tb_LoanDetailsCollateralDetails");
                             drTargetRecord ["LoanDetailsCollateralFK"] =  drRecord["PK"];
                             drTargetRecord ["EnteredBy"]       = SharedVariables.CurrentUserInfo.FullName;
@@ -197,8 +195,7 @@ namespace BusinessLogic
 
                         foreach (DataRow _drChild in ModifiedRowsLoanDetailsCollateralDetails)
                         {
-                            dr                                           = _drChild;
-                            drTargetRecord                               = dr;
+                            drTargetRecord                               = _drChild;
 
                             tbCollateralDetails.WhereClause         = "WHERE PK=" +  drTargetRecord ["PK"];
                             drTargetRecord ["DateModified"]   = RecordsetHelper.SaveDateToDB(DateTime.Now);

@@ -70,7 +70,7 @@ namespace BusinessLogic
 				if (AppSettings.IsWorkOffline)
 					QuickDataAccess.WriteSqlTask("DELETE * FROM tb_LoanType WHERE [PK]=" + PK, ref conn, ref trans);
 
-				nRecordsAffected = (int)dac.DeleteByKey(PK);
+				nRecordsAffected = dac.DeleteByKey(PK);
 
 				if (nRecordsAffected > 0)
 				{

@@ -252,8 +252,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileDependents");
                             drTargetRecord["ClientFK"] = drRecord["PK"];
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -265,8 +264,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             dependents.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -297,8 +295,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfileCoMakersDate");
                             drTargetRecord["ClientFK"] = drRecord["PK"];
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -310,8 +307,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             coMakersData.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -342,8 +338,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePersonalReferences");
                             drTargetRecord["ClientFK"] = drRecord["PK"];
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -355,8 +350,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             personalReference.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -388,8 +382,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in addedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             drTargetRecord["PK"] = QuickDataAccess.GeneratePK("tb_ClientProfilePropertyOwned");
                             drTargetRecord["ClientFK"] = drRecord["PK"];
                             drTargetRecord["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -401,8 +394,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in modifiedRows)
                         {
-                            drChild = row;
-                            drTargetRecord = drChild;
+                            drTargetRecord = row;
                             propertyOwned.WhereClause = "WHERE PK=" + drTargetRecord["PK"];
                             drTargetRecord["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             drTargetRecord["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;

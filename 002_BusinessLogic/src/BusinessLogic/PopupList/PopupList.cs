@@ -72,9 +72,7 @@ namespace BusinessLogic
 
                     foreach (DataRow _dr in NewlyAddedRow)
                     {
-                        dr                              = _dr;
-
-                        drTargetRecord                  = dr;
+                        drTargetRecord                  = _dr;
                         drTargetRecord ["PK"]           = QuickDataAccess.GeneratePK("tb_PopupList");
                         drTargetRecord ["RecordType"]   = recordType.Replace ( " ","");
                         drTargetRecord ["EnteredBy"]    = SharedVariables.CurrentUserInfo.FullName;
@@ -89,9 +87,7 @@ namespace BusinessLogic
                     
                     foreach (DataRow _dr in ModifiedRows)
                     {
-                        dr                              = _dr;
-
-                        drTargetRecord                  = dr;
+                        drTargetRecord                  = _dr;
                         drTargetRecord ["DateModified"]   = RecordsetHelper.SaveDateToDB (DateTime.Now);
                         drTargetRecord ["ModifiedBy"]     = SharedVariables.CurrentUserInfo.FullName;
                         drTargetRecord ["ConcurrencyId"]  = QuickDataAccess.GenerateConcurrency("tb_PopupList" );

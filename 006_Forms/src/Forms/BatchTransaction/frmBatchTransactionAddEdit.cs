@@ -169,7 +169,7 @@ namespace Velsabex.Forms
                 }
                 else
                 {
-                    dtRecord = (DataTable)((DataSet)objDataSource).Tables[0];
+                    dtRecord = ((DataSet)objDataSource).Tables[0];
                     if (FormState == FormStateEnum.ADD)
                     {
                         DataRow dr;
@@ -181,7 +181,7 @@ namespace Velsabex.Forms
                         dtRecord.Rows.Add(dr);
                     }
 
-                    dtRecordDetails = (DataTable)((DataSet)objDataSource).Tables[1];
+                    dtRecordDetails = ((DataSet)objDataSource).Tables[1];
                     if (FormState == FormStateEnum.ADD) // to prevent having that column twice in editing
                         dtRecordDetails.Columns.Add("Balance", dtRecordDetails.Columns["Amount"].DataType);
 
@@ -350,7 +350,7 @@ namespace Velsabex.Forms
                     else
                         dr["PaymentType"] = "Cash";
                 }
-                DataRow drRecord = (DataRow)dtRecord.Rows[0];
+                DataRow drRecord = dtRecord.Rows[0];
                 try
                 {
                     if (FormState == FormStateEnum.ADD)
@@ -500,16 +500,13 @@ namespace Velsabex.Forms
                         {
                             dtLoanList.Columns["PK"].ColumnName = "LoanFK";
                             dtLoanList.Columns["AmortizationAmount"].ColumnName = "AmortAmount";
-                            foreach (object oRow in dtLoanList.Rows)
+                            foreach (DataRow drRowSource in dtLoanList.Rows)
                             {
-                                DataRow drRowSource = (DataRow)oRow;
-
                                 RecordsetHelper.InsertRowToTable(ref dtRecordDetails, drRowSource);
                             }
 
-                            foreach (object oRow in dtRecordDetails.Rows)
+                            foreach (DataRow dr in dtRecordDetails.Rows)
                             {
-                                DataRow dr = (DataRow)oRow;
                                 dr["EffectsOnBalance"] = "-";
                                 dr["Particulars"] = "";
                                 dr["Reference"] = "";
@@ -556,7 +553,7 @@ namespace Velsabex.Forms
                     try
                     {
                         DataRow drCollector = null;
-                        drCollector = (DataRow)dtEmployeeList.Copy().Select("[AreaFK]=" + lkpArea.EditValue.ToString() + "")[0];
+                        drCollector = dtEmployeeList.Copy().Select("[AreaFK]=" + lkpArea.EditValue.ToString() + "")[0];
                         if (drCollector != null)
                         {
                             dtRecord.Rows[0]["Collector"] = drCollector["Name"];

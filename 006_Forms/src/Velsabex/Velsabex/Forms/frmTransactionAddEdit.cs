@@ -165,7 +165,7 @@ namespace Velsabex.Forms
                 }
                 else
                 {
-                    drLoanInfo = (DataRow)dtRecord.Rows[0];
+                    drLoanInfo = dtRecord.Rows[0];
 
                 }
 
@@ -301,7 +301,7 @@ namespace Velsabex.Forms
             }
 
             //SAVE RECORD
-            DataRow rowChanged = (DataRow)dtRecord.Rows[0];
+            DataRow rowChanged = dtRecord.Rows[0];
             try
             {
                 if (FormState == FormStateEnum.ADD)
@@ -327,7 +327,7 @@ namespace Velsabex.Forms
                 return;
             }
             this.Invoke((MethodInvoker)delegate { rowChanged["ClientName"] = txtCustomerName.Text; });
-            drRowChanged = (DataRow)dtRecord.Rows[0];
+            drRowChanged = dtRecord.Rows[0];
             isSavingSuccess = true;
 
         }

@@ -44,7 +44,6 @@ namespace BusinessLogic
             DataRow[] drowChange;
             DataRow[] drowDelete;
 
-            DataRow drRecordProcess;
 
             try
             {
@@ -56,7 +55,6 @@ namespace BusinessLogic
                 drowChange = null;
                 drowDelete = null;
 
-                drRecordProcess = null;
                 
                 if (drRecord != null)
                 {
@@ -69,8 +67,7 @@ namespace BusinessLogic
 
                     foreach (DataRow row in drowAdd)
                     {
-                        drRecordProcess = row;
-                        dr = drRecordProcess;
+                        dr = row;
                         dr["PK"] = QuickDataAccess.GeneratePK("tb_AmortizationSchedList");
                         dr["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
                         dr["DateEntered"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
@@ -82,8 +79,7 @@ namespace BusinessLogic
                     }
                     foreach (DataRow row in drowChange)
                     {
-                        drRecordProcess = row;
-                        dr = drRecordProcess;
+                        dr = row;
                         dr["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                         dr["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
                         dr["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_AmortizationSchedList");
@@ -94,8 +90,7 @@ namespace BusinessLogic
                     }
                     foreach (DataRow row in drowDelete)
                     {
-                        drRecordProcess = row;
-                        dr = drRecordProcess;
+                        dr = row;
 
                         if (SharedVariables.AppSettings.IsWorkOffline)
                             QuickDataAccess.WriteSqlTask("DELETE * FROM tb_AmortizationSchedList WHERE [PK]=" + dr["PK", DataRowVersion.Original], ref cnOleDS, ref Trans);

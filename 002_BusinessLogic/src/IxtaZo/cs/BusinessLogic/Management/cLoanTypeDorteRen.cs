@@ -107,7 +107,6 @@ namespace BusinessLogic
             DataRow[] drowChange;
             DataRow[] drowDelete;
 
-            DataRow drRecordProcess;
 
             try
             {
@@ -171,7 +170,6 @@ namespace BusinessLogic
                     drowChange = null;
                     drowDelete = null;
 
-                    drRecordProcess = null;
                     
                     if (dtCollateralTypeDetails != null)
                     {
@@ -184,8 +182,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in drowAdd)
                         {
-                            drRecordProcess = row;
-                            dr = drRecordProcess;
+                            dr = row;
                             dr["PK"] = QuickDataAccess.GeneratePK("tb_CollateralTypeDetails");
                             dr["CollateralTypeFK"] = drRecord["PK"];
                             dr["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -199,8 +196,7 @@ namespace BusinessLogic
                         }
                         foreach (DataRow row in drowChange)
                         {
-                            drRecordProcess = row;
-                            dr = drRecordProcess;
+                            dr = row;
                             obtb_CollateralType.WhereClause = "WHERE PK=" + dr["PK"];
                             dr["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             dr["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -213,8 +209,7 @@ namespace BusinessLogic
                         }
                         foreach (DataRow row in drowDelete)
                         {
-                            drRecordProcess = row;
-                            dr = drRecordProcess;
+                            dr = row;
                             if (SharedVariables.AppSettings.IsWorkOffline)
                                 QuickDataAccess.WriteSqlTask("DELETE * FROM tb_CollateralTypeDetails WHERE [PK]=" + dr["PK", DataRowVersion.Original], ref cnOleDS, ref Trans);
 

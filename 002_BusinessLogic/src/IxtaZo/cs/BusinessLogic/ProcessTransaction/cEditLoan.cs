@@ -48,7 +48,6 @@ namespace BusinessLogic
             
             DataRow[] drowAdd, drowChange, drowDelete;
 
-            DataRow drRecordA;
 
             try
             {
@@ -118,7 +117,6 @@ namespace BusinessLogic
                     drowChange = null;
                     drowDelete = null;
 
-                    drRecordA = null;
                     
                     if (dtLoanDetailsOtherFee!= null)
                     {
@@ -131,8 +129,7 @@ namespace BusinessLogic
 
                         foreach (DataRow row in drowAdd)
                         {
-                            drRecordA = row;
-                            dr = drRecordA;
+                            dr = row;
                             dr["PK"] = QuickDataAccess.GeneratePK("tb_LoanDetailsOtherFee");
                             dr["LoanFK"] = drRecord["PK"];
                             dr["EnteredBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -146,8 +143,7 @@ namespace BusinessLogic
                         }
                         foreach (DataRow row in drowChange)
                         {
-                            drRecordA = row;
-                            dr = drRecordA;
+                            dr = row;
                             tb_LoanDetailsOtherFee.WhereClause = "WHERE PK=" + dr["PK"];
                             dr["DateModified"] = RecordsetHelper.SaveDateToDB(DateTime.Now);
                             dr["ModifiedBy"] = SharedVariables.CurrentUserInfo.FullName;
@@ -160,8 +156,7 @@ namespace BusinessLogic
                         }
                         foreach (DataRow row in drowDelete)
                         {
-                            drRecordA = row;
-                            dr = drRecordA;
+                            dr = row;
                             if (SharedVariables.AppSettings.IsWorkOffline)
                                 QuickDataAccess.WriteSqlTask("DELETE * FROM tb_LoanDetailsOtherFee WHERE [PK]=" + dr["PK", DataRowVersion.Original], ref cnOleDS, ref Trans);
 
