@@ -61,7 +61,7 @@ namespace Velsabex.Forms
             }
         }
         public delegate void EventRowChangedHandler(DataRow changedRow, string action);
-        private delegate void loadCustomerInfoDataHandler(object objDataSource);
+        private delegate void LoadRecordInfoDataHandler(object objDataSource);
         public long lPK = 0;
         private DataTable dtRecord = null;
         private DataTable dtMainAreaList = null;
@@ -578,15 +578,15 @@ namespace Velsabex.Forms
                 return;
             }
 
-            LoadCustomerInfo(ds);
+            LoadRecordInfo(ds);
         }
 
-        public void LoadCustomerInfo(object objDataSource)
+        public void LoadRecordInfo(object objDataSource)
         {
             if (this.InvokeRequired)
             {
-                loadCustomerInfoDataHandler AsyncDelegate;
-                AsyncDelegate = new loadCustomerInfoDataHandler(this.LoadCustomerInfo);
+                LoadRecordInfoDataHandler AsyncDelegate;
+                AsyncDelegate = new LoadRecordInfoDataHandler(this.LoadRecordInfo);
                 this.Invoke(AsyncDelegate, new object[] { objDataSource });
             }
             else

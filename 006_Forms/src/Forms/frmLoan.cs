@@ -230,7 +230,7 @@ namespace Velsabex.Forms {
             this.isDeletionSucceeded = true;
         }
 
-        private void bwDeleteSelectedContact_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+        private void bwDeleteSelected_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             DeleteSelectedEnd();
             if (this.isDeletionSucceeded) {
                 this.dtRecords.Rows.Remove(this.dtRecords.Select("PK=" + this.gvList.GetFocusedRowCellValue("PK").ToString())[0]);
@@ -362,18 +362,18 @@ namespace Velsabex.Forms {
 
         private void btnPrint_Click(object sender, EventArgs e) {
             System.Data.DataSet ds = new System.Data.DataSet();
-            DataTable dtReceipts = new DataTable();
+            DataTable dtDueLoans = new DataTable();
 
             if (dtRecords == null) { return; }
-            dtReceipts = dtRecords.Copy();
+            dtDueLoans = dtRecords.Copy();
 
             if (this.gvList.RowFilter != "") {
-                RecordsetHelper.DeleteAllTableRows(ref dtReceipts);
-                dtReceipts.AcceptChanges();
-                RecordsetHelper.InsertRowsToTable(ref dtReceipts, dtRecords.Copy().Select(this.gvList.RowFilter));
-                dtReceipts.AcceptChanges();
+                RecordsetHelper.DeleteAllTableRows(ref dtDueLoans);
+                dtDueLoans.AcceptChanges();
+                RecordsetHelper.InsertRowsToTable(ref dtDueLoans, dtRecords.Copy().Select(this.gvList.RowFilter));
+                dtDueLoans.AcceptChanges();
             }
-            ds.Tables.Add(dtReceipts);
+            ds.Tables.Add(dtDueLoans);
 
             frmReportViewer fm = new frmReportViewer(frmReportViewer.ReportTypeEnum.RPT_ALL_DUELOANS, ds);
             fm.ShowDialog();

@@ -374,7 +374,7 @@ namespace Velsabex.Forms
             // 
             this.bwDeleteSelected.WorkerSupportsCancellation = true;
             this.bwDeleteSelected.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwDeleteSelected_DoWork);
-            this.bwDeleteSelected.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwDeleteSelectedContact_RunWorkerCompleted);
+            this.bwDeleteSelected.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwDeleteSelected_RunWorkerCompleted);
             // 
             // imglstGrid
             // 

@@ -244,7 +244,7 @@ namespace Velsabex.Forms
             isDeletionSucceeded = true;
         }
 
-        private void bwDeleteSelectedContact_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        private void bwDeleteSelected_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             DeleteSelectedEnd();
 

@@ -23,7 +23,7 @@ namespace Velsabex.Forms
         #region "Declarations"
             public delegate void EventRowChangedHandler(DataRow changedRow, string action);
             public event frmBatchTransactionAddEdit.EventRowChangedHandler EventRowChanged;
-            private delegate void loadCustomerInfoDataHandler(object objDataSource);
+            private delegate void LoadRecordInfoDataHandler(object objDataSource);
 
             private System.ComponentModel.IContainer components = null;
         #endregion
@@ -158,14 +158,14 @@ namespace Velsabex.Forms
                     return;
                 }
 
-                LoadCustomerInfo(objDS);
+                LoadRecordInfo(objDS);
             }
-            public void LoadCustomerInfo(object objDataSource)
+            public void LoadRecordInfo(object objDataSource)
             {
                 if (this.InvokeRequired)
                 {
-                    loadCustomerInfoDataHandler objLoadCustomerInfo = new loadCustomerInfoDataHandler(LoadCustomerInfo);
-                    this.Invoke(objLoadCustomerInfo, new object[1] { objDataSource });
+                    LoadRecordInfoDataHandler objLoadRecordInfo = new LoadRecordInfoDataHandler(LoadRecordInfo);
+                    this.Invoke(objLoadRecordInfo, new object[1] { objDataSource });
                 }
                 else
                 {
@@ -536,9 +536,9 @@ namespace Velsabex.Forms
                 {
                     if (gvList.FocusedRowHandle >= 0)
                     {
-                        frmEditLoan frmLoan = new frmEditLoan();
-                        frmLoan.lPK = Number.GetLong(gvList.GetFocusedRowCellValue(gvList.Columns["LoanFK"]));
-                        frmLoan.ShowDialog();
+                        frmEditLoan frm = new frmEditLoan();
+                        frm.lPK = Number.GetLong(gvList.GetFocusedRowCellValue(gvList.Columns["LoanFK"]));
+                        frm.ShowDialog();
                     }
                 }
             }

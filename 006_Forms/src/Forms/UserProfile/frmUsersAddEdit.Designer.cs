@@ -255,7 +255,7 @@ namespace Velsabex.Forms
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(282, 21);
             this.txtName.TabIndex = 4;
-            this.txtName.TextChanged += new System.EventHandler(this.txtUser_TextChanged);
+            this.txtName.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
             // label7
             // 

@@ -42,7 +42,7 @@ namespace Velsabex.Forms
             DownloadRecords();
         }
 
-        private void txtUser_TextChanged(object sender, EventArgs e)
+        private void txtName_TextChanged(object sender, EventArgs e)
         {
             if (FormState == FormStateEnum.Add)
             {
@@ -129,15 +129,15 @@ namespace Velsabex.Forms
                 bwDownload.CancelAsync();
                 return;
             }
-            LoadCustomerInfo(dsRecord);
+            LoadRecordInfo(dsRecord);
         }
 
-        private delegate void loadCustomerInfoDataHandler(object objDataSource);
-        public void LoadCustomerInfo(object objDataSource)
+        private delegate void LoadRecordInfoDataHandler(object objDataSource);
+        public void LoadRecordInfo(object objDataSource)
         {
             if (this.InvokeRequired)
             {
-                loadCustomerInfoDataHandler d = LoadCustomerInfo;
+                LoadRecordInfoDataHandler d = LoadRecordInfo;
                 this.Invoke(d, new object[] { objDataSource });
             }
             else

@@ -256,7 +256,7 @@ namespace Velsabex.Forms
             isDeletionSucceeded = true;
         }
 
-        private void bwDeleteSelectedContact_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bwDeleteSelected_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DeleteSelectedEnd();
 

@@ -342,16 +342,16 @@ namespace Velsabex.Forms
             this.InitializeComponent();
         }
 
-        private frmAmortizationSchedList.EventDataChangedHandler EventRDataChangedEvent;
+        private frmAmortizationSchedList.EventDataChangedHandler EventDataChangedEvent;
         public event frmAmortizationSchedList.EventDataChangedHandler EventDataChanged
         {
             add
             {
-                this.EventRDataChangedEvent = (frmAmortizationSchedList.EventDataChangedHandler) System.Delegate.Combine(this.EventRDataChangedEvent, value);
+                this.EventDataChangedEvent = (frmAmortizationSchedList.EventDataChangedHandler) System.Delegate.Combine(this.EventDataChangedEvent, value);
             }
             remove
             {
-                this.EventRDataChangedEvent = (frmAmortizationSchedList.EventDataChangedHandler) System.Delegate.Remove(this.EventRDataChangedEvent, value);
+                this.EventDataChangedEvent = (frmAmortizationSchedList.EventDataChangedHandler) System.Delegate.Remove(this.EventDataChangedEvent, value);
             }
         }
 
@@ -544,9 +544,9 @@ namespace Velsabex.Forms
             }
             if (this.isSavingSuccess && this.isSavingSuccess)
             {
-                if (this.EventRDataChangedEvent != null)
+                if (this.EventDataChangedEvent != null)
                 {
-                    this.EventRDataChangedEvent(this.dtRecord, "");
+                    this.EventDataChangedEvent(this.dtRecord, "");
                 }
                 base.Close();
             }

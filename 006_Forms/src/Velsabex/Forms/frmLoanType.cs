@@ -13,7 +13,7 @@ namespace Velsabex.Forms
 {
     public class frmLoanType : BaseComponents._BaseForm
     {
-        private DataTable dtAreaList = null;
+        private DataTable dtLoanTypeList = null;
         private bool isDeletionSucceeded;
 
         public frmLoanType()
@@ -77,10 +77,10 @@ namespace Velsabex.Forms
             if (!Functions.IsConnected()) { bwDownload.CancelAsync(); return; }
             if (!Functions.IsSessionOK()) { bwDownload.CancelAsync(); return; }
 
-            dtAreaList = new DataTable();
+            dtLoanTypeList = new DataTable();
             try
             {
-                dtAreaList = Instant.GetDataTable("tb_LoanType ORDER BY [LoanType] ASC");
+                dtLoanTypeList = Instant.GetDataTable("tb_LoanType ORDER BY [LoanType] ASC");
             }
             catch (MyException ex)
             {
@@ -106,7 +106,7 @@ namespace Velsabex.Forms
             else
             {
                 gvList.ClearColumnsFilter();
-                gcList.DataSource = dtAreaList;
+                gcList.DataSource = dtLoanTypeList;
             }
         }
 
@@ -114,9 +114,9 @@ namespace Velsabex.Forms
         {
             DownloadRecordsEnd();
 
-            if (dtAreaList != null)
+            if (dtLoanTypeList != null)
             {
-                if (dtAreaList.Rows.Count > 0)
+                if (dtLoanTypeList.Rows.Count > 0)
                 { if (EventRowSelectedEvent != null) EventRowSelectedEvent(gvList.GetFocusedRowCellValue("PK").ToString(), gvList.GetDataRow(gvList.FocusedRowHandle)); }
                 else
                 {
@@ -211,13 +211,13 @@ namespace Velsabex.Forms
             isDeletionSucceeded = true;
         }
 
-        private void bwDeleteSelectedContact_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bwDeleteSelected_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             DeleteSelectedEnd();
             if (isDeletionSucceeded)
             {
-                dtAreaList.Rows.Remove(dtAreaList.Select("PK=" + gvList.GetFocusedRowCellValue("PK").ToString()) [0]);
-                if (!(dtAreaList.Rows.Count > 0))
+                dtLoanTypeList.Rows.Remove(dtLoanTypeList.Select("PK=" + gvList.GetFocusedRowCellValue("PK").ToString()) [0]);
+                if (!(dtLoanTypeList.Rows.Count > 0))
                 {
                     btnEdit.Enabled = false;
                     btnDelete.Enabled = false;
@@ -268,14 +268,14 @@ namespace Velsabex.Forms
             {
                 if (action == "new")
                 {
-                    dtAreaList.Rows.Add(changedRow.ItemArray);
-                    gvList.FocusedRowHandle = gvList.GetRowHandle(dtAreaList.Rows.Count - 1);
+                    dtLoanTypeList.Rows.Add(changedRow.ItemArray);
+                    gvList.FocusedRowHandle = gvList.GetRowHandle(dtLoanTypeList.Rows.Count - 1);
                 }
                 if (action == "edit")
                 {
-                    RecordsetHelper.SyncronizeDataRowValues(changedRow,ref dtAreaList.Select("PK=" + gvList.GetFocusedRowCellValue(gvList.Columns["PK"]).ToString()) [0]);
+                    RecordsetHelper.SyncronizeDataRowValues(changedRow,ref dtLoanTypeList.Select("PK=" + gvList.GetFocusedRowCellValue(gvList.Columns["PK"]).ToString()) [0]);
                 }
-                if (dtAreaList.Rows.Count > 0)
+                if (dtLoanTypeList.Rows.Count > 0)
                 {
                     btnEdit.Enabled = true;
                     btnDelete.Enabled = true;
@@ -626,7 +626,7 @@ namespace Velsabex.Forms
             // 
             this.bwDeleteSelected.WorkerSupportsCancellation = true;
             this.bwDeleteSelected.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwDeleteSelected_DoWork);
-            this.bwDeleteSelected.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwDeleteSelectedContact_RunWorkerCompleted);
+            this.bwDeleteSelected.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwDeleteSelected_RunWorkerCompleted);
             // 
             // imglstGrid
             // 

@@ -138,16 +138,16 @@ namespace Velsabex.Forms
                 return;
             }
 
-            LoadCustomerInfo(dsRecord);
+            LoadRecordInfo(dsRecord);
         }
 
-        #region LoadCustomerInfo
-        private delegate void loadCustomerInfoDataHandler(object objDataSource);
-        public void LoadCustomerInfo(object objDataSource)
+        #region LoadRecordInfo
+        private delegate void LoadRecordInfoDataHandler(object objDataSource);
+        public void LoadRecordInfo(object objDataSource)
         {
             if (this.InvokeRequired)
             {
-                loadCustomerInfoDataHandler d = new loadCustomerInfoDataHandler(this.LoadCustomerInfo);
+                LoadRecordInfoDataHandler d = new LoadRecordInfoDataHandler(this.LoadRecordInfo);
                 this.Invoke(d, new object[] { objDataSource });
                
                 return;
@@ -210,7 +210,7 @@ namespace Velsabex.Forms
             txtAmountPaid.Text = Common.Utils.Number.GetDouble(dtRecord.Rows[0]["TotalPayment"]).ToString("#,##0.00");
             txtOtherFee.Text = Common.Utils.Number.GetDouble(colOFeeAmount.SummaryItem.SummaryValue).ToString("#,##0.00");
         }
-        #endregion LoadCustomerInfo
+        #endregion LoadRecordInfo
 
         private void bwDownload_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {

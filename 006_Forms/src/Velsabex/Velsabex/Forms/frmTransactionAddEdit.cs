@@ -131,16 +131,16 @@ namespace Velsabex.Forms
                 return;
             }
 
-            LoadCustomerInfo(objDataSource);
+            LoadRecordInfo(objDataSource);
         }
 
-        private delegate void loadCustomerInfoDataHandler(object objDataSource);
-        public void LoadCustomerInfo(object objDataSource)
+        private delegate void LoadRecordInfoDataHandler(object objDataSource);
+        public void LoadRecordInfo(object objDataSource)
         {
             if (this.InvokeRequired)
             {
                 // Create a delegate.
-                loadCustomerInfoDataHandler d = new loadCustomerInfoDataHandler(LoadCustomerInfo);
+                LoadRecordInfoDataHandler d = new LoadRecordInfoDataHandler(LoadRecordInfo);
                 this.Invoke(d, new object[] { objDataSource });
             }
             else

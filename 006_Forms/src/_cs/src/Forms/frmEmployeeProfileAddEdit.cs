@@ -85,7 +85,7 @@ namespace Velsabex.Forms
 
 		#region Event Procedures
 
-        private void frmCustomerProfileAddEdit_Load(object sender, EventArgs e)
+        private void frmEmployeeProfileAddEdit_Load(object sender, EventArgs e)
         {
             if (lPK == 0)
                 FormState = FormStateEnum.ADDNEW;
@@ -107,7 +107,7 @@ namespace Velsabex.Forms
         }
 		
 		#endregion
-		#region Processing Customer Info
+		#region Processing Employee Info
 
         private void DownloadRecordsStart()
         {
@@ -189,15 +189,15 @@ namespace Velsabex.Forms
             }
 
             // Load the datasource
-            LoadCustomerInfo(ds);
+            LoadRecordInfo(ds);
         }
 
-        private delegate void loadCustomerInfoDataHandler(object objDataSource);
-        public void LoadCustomerInfo(object objDataSource)
+        private delegate void LoadRecordInfoDataHandler(object objDataSource);
+        public void LoadRecordInfo(object objDataSource)
         {
             if (this.InvokeRequired == true)
             {
-                loadCustomerInfoDataHandler method = new loadCustomerInfoDataHandler(LoadCustomerInfo);
+                LoadRecordInfoDataHandler method = new LoadRecordInfoDataHandler(LoadRecordInfo);
                 this.Invoke(method, objDataSource);
             }
             else
@@ -846,7 +846,7 @@ namespace Velsabex.Forms
             this.Controls.Add(this.pnlTopMargin);
             this.Name = "frmEmployeeProfileAddEdit";
             this.Text = "New Employee - ";
-            this.Load += new System.EventHandler(this.frmCustomerProfileAddEdit_Load);
+            this.Load += new System.EventHandler(this.frmEmployeeProfileAddEdit_Load);
             this.tabRecord.ResumeLayout(false);
             this.tpGeneral.ResumeLayout(false);
             this.tpGeneral.PerformLayout();
