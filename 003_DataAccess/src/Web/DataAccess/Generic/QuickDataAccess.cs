@@ -481,18 +481,18 @@ namespace DataAccess.Generic
             return returnResult;
         }
 
-        public static void WriteSqlTask(string tableName, int tablePK, int activityLogFK, string documentType, string documentNo, string area, string action, string reason, int companyPK)
+        public static void WriteUserActivityLog(string tableName, int tablePK, int activityLogFK, string documentType, string documentNo, string area, string action, string reason, int companyPK)
         {
             OleDbConnection connection = null;
-            WriteSqlTask(tableName, tablePK, activityLogFK, documentType, documentNo, area, action, reason, companyPK, ref connection, Common.SharedVariables.AppSettings.DBConnectionString);
+            WriteUserActivityLog(tableName, tablePK, activityLogFK, documentType, documentNo, area, action, reason, companyPK, ref connection, Common.SharedVariables.AppSettings.DBConnectionString);
         }
-        public static void WriteSqlTask(string tableName, int tablePK, int activityLogFK, string documentType, string documentNo, string area, string action, string reason, int companyPK, ref OleDbConnection connection, string connectionString)
+        public static void WriteUserActivityLog(string tableName, int tablePK, int activityLogFK, string documentType, string documentNo, string area, string action, string reason, int companyPK, ref OleDbConnection connection, string connectionString)
         {
             OleDbTransaction trans = null;
 
-            WriteSqlTask(tableName, tablePK, activityLogFK, documentType, documentNo, area, action, reason, companyPK, ref connection, ref trans, connectionString);
+            WriteUserActivityLog(tableName, tablePK, activityLogFK, documentType, documentNo, area, action, reason, companyPK, ref connection, ref trans, connectionString);
         }
-        public static void WriteSqlTask(string tableName, int tablePK, int activityLogFK, string documentType, string documentNo, string area, string action, string reason, int companyPK, ref OleDbConnection connection, ref OleDbTransaction trans, string connectionString)
+        public static void WriteUserActivityLog(string tableName, int tablePK, int activityLogFK, string documentType, string documentNo, string area, string action, string reason, int companyPK, ref OleDbConnection connection, ref OleDbTransaction trans, string connectionString)
         {
             int result = 0;
 
