@@ -70,10 +70,13 @@ namespace Velsabex.Tests
             Until(() => DateTime.Now > end);
         }
 
-        /// <summary>True when the window is shown and none of its background workers is busy.</summary>
+        /// <summary>
+        /// True when the window is shown and none of its background workers is busy. Mono raises Load while it makes
+        /// the window's handle, and a quick download can finish then: the window is ready once its handle is made.
+        /// </summary>
         public static bool Ready(Form form)
         {
-            return form != null && form.Visible && !form.GetType()
+            return form != null && form.IsHandleCreated && form.Visible && !form.GetType()
                 .GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Where(f => typeof(System.ComponentModel.BackgroundWorker).IsAssignableFrom(f.FieldType))
                 .Any(f => ((System.ComponentModel.BackgroundWorker)f.GetValue(form)).IsBusy);
