@@ -106,6 +106,13 @@ namespace Velsabex.Tests
             Assert.Equal("Special", ds.Tables[0].Rows[0]["LoanType"]);
             Assert.Equal(75m, ds.Tables[1].Rows.Cast<DataRow>().Single()["Amount"]);
 
+            // a fee that another user deleted meanwhile: nothing of the change is kept
+            ds.Tables[0].Rows[0]["LoanType"] = "Extra";
+            ds.Tables[1].Rows[0]["Amount"] = 80m;
+            QuickDataAccess.DoSQL("DELETE * FROM tb_LoanTypeOtherFee");
+            Assert.Throws<MyException>(() => LoanType.SaveRecord(ds.Tables[0].Rows[0], ds.Tables[1], false));
+            Assert.Equal("Special", LoanType.GetDataset(pk).Tables[0].Rows[0]["LoanType"]);
+
             LoanType.DeleteRecord(pk);
             Assert.Equal(0, LoanType.GetDataset(pk).Tables[1].Rows.Count);
         }
@@ -230,6 +237,14 @@ namespace Velsabex.Tests
             Assert.Equal(1500m, ds.Tables[0].Rows[0]["RegularIncome"]);
             Assert.Equal("Maria", ds.Tables[1].Rows.Cast<DataRow>().Single()["Name"]);
 
+            // a dependent that another user deleted meanwhile, before a property is changed: nothing is kept
+            ds.Tables[0].Rows[0]["RegularIncome"] = 2000m;
+            ds.Tables[1].Rows[0]["Age"] = 8;
+            ds.Tables[4].Rows[0]["PropertyName"] = "Lot";
+            QuickDataAccess.DoSQL("DELETE * FROM tb_ClientProfileDependents");
+            Assert.Throws<MyException>(() => ClientProfile.SaveRecord(ds.Tables[0].Rows[0], ds.Tables[1], ds.Tables[2], ds.Tables[3], ds.Tables[4], false));
+            Assert.Equal(1500m, ClientProfile.GetDataset(pk).Tables[0].Rows[0]["RegularIncome"]);
+
             ClientProfile.DeleteRecord(pk);
             Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM tb_ClientProfileDependents"));
         }
@@ -260,11 +275,20 @@ namespace Velsabex.Tests
             DataSet ds = Collateral.GetDataset("-1");
             DataRow collateral = AddRow(ds.Tables[0], "LoanFK", loan["PK"], "CollateralName", "Motorcycle", "CollateralType", "Vehicle");
             AddRow(ds.Tables[1], "Title", "Plate No", "Value", "ABC 123");
+            AddRow(ds.Tables[1], "Title", "Remarks", "Value", "none");
             Collateral.SaveRecord(collateral, ds.Tables[1], true);
 
             ds = Collateral.GetDataset(collateral["PK"].ToString());
             Assert.Equal("Motorcycle", ds.Tables[0].Rows[0]["CollateralName"]);
             Assert.Equal("ABC 123", ds.Tables[1].Rows[0]["Value"]);
+
+            // a detail that another user deleted meanwhile, before one that is deleted here: nothing is kept
+            ds.Tables[0].Rows[0]["CollateralName"] = "Car";
+            ds.Tables[1].Rows[0]["Value"] = "XYZ 9";
+            ds.Tables[1].Rows[1].Delete();
+            QuickDataAccess.DoSQL("DELETE * FROM tb_LoanDetailsCollateralDetails WHERE [Title]='Plate No'");
+            Assert.Throws<MyException>(() => Collateral.SaveRecord(ds.Tables[0].Rows[0], ds.Tables[1], false));
+            Assert.Equal("Motorcycle", Collateral.GetDataset(collateral["PK"].ToString()).Tables[0].Rows[0]["CollateralName"]);
             Collateral.DeleteRecord(collateral["PK"].ToString());
             Assert.Equal(0, Collateral.GetDataset(collateral["PK"].ToString()).Tables[1].Rows.Count);
         }
@@ -286,6 +310,11 @@ namespace Velsabex.Tests
             ds = EditLoan.GetDataset(first["PK"].ToString());
             Assert.Equal("renewed", ds.Tables[0].Rows[0]["Notes"]);
             Assert.Equal(60m, ds.Tables[1].Rows[0]["Amount"]);
+
+            // a fee that another user deleted meanwhile: the save fails, and is not taken as done
+            ds.Tables[1].Rows[0]["Amount"] = 70m;
+            QuickDataAccess.DoSQL("DELETE * FROM tb_LoanDetailsOtherFee");
+            Assert.Throws<MyException>(() => EditLoan.SaveRecord(ds.Tables[0].Rows[0], ds.Tables[1], false));
         }
 
         [Fact]

@@ -308,6 +308,20 @@ namespace Velsabex.Tests
             Assert.Equal(40m, Rows(list).Rows[0]["Amount"]);
             Assert.Equal(number, Scalar("SELECT [TransactionNo] FROM tb_LoanDetailsTransaction"));
 
+            // another user deletes the payment while the batch is open: the save fails and keeps nothing
+            Then(() => true, () => Click(list, "btnEdit"));
+            Then(() => Loaded(batch = OpenForm<frmBatchTransactionAddEdit>()), () =>
+            {
+                Find<ComboBox>(batch, "cbxCollector").Text = "Cora";
+                Rows(batch).Rows[0]["Amount"] = 60m;
+                DataAccess.Generic.QuickDataAccess.DoSQL("DELETE * FROM tb_LoanDetailsTransaction");
+                Click(batch, "btnSave");
+            });
+            Then(() => !batch.Visible || Loaded(batch), () => batch.Close());
+            RunSteps();
+            Assert.Contains(Messages, m => m.StartsWith("Unable to save the record"));
+            Assert.Equal("Carl", Scalar("SELECT [Collector] FROM tb_LoanDetailsBatchTransaction"));
+
             Then(() => true, () => Click(list, "btnNew"));
             Then(() => Loaded(batch = OpenForm<frmBatchTransactionAddEdit>()), () =>
             {

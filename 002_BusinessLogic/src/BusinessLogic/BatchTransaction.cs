@@ -124,6 +124,7 @@ namespace BusinessLogic
 
 			OleDbTransaction objOleDBTran = null;
 			int iRet=0;	
+			bool allSucceeded = true;
 
 			try
 			{	
@@ -170,6 +171,7 @@ namespace BusinessLogic
 
                     //Save the new record.
 					iRet = objTB.Insert( drRecord );
+					allSucceeded = allSucceeded && iRet > 0;
 
                     //
                     // 2 Batch Transaction Detail
@@ -234,6 +236,7 @@ namespace BusinessLogic
 
                             //Save the changes
                             iRet = objTB2.Insert(drNewRecord);
+                            allSucceeded = allSucceeded && iRet > 0;
 
                         } // end foreach
 
@@ -263,6 +266,7 @@ namespace BusinessLogic
 
                     //Save the changes
 					iRet = objTB.Update( drRecord );	
+					allSucceeded = allSucceeded && iRet > 0;
 
 					#region Table-1 New Data
 					
@@ -335,7 +339,8 @@ namespace BusinessLogic
                             if (SharedVariables.AppSettings.IsWorkOffline) drNewRecord["OfflineAction"] = (int)DBAction.Added;
 
                             //Save the changes
-                            iRet += objTB2.Insert(drNewRecord);
+                            iRet = objTB2.Insert(drNewRecord);
+                            allSucceeded = allSucceeded && iRet > 0;
                         }
 
 
@@ -388,7 +393,8 @@ namespace BusinessLogic
                             if (SharedVariables.AppSettings.IsWorkOffline) drNewRecord["OfflineAction"] = (int)DBAction.Modified;
 
                             //Save the changes
-                            iRet += objTB2.Update( drNewRecord );
+                            iRet = objTB2.Update( drNewRecord );
+                            allSucceeded = allSucceeded && iRet > 0;
 
 
 						}
@@ -405,7 +411,8 @@ namespace BusinessLogic
                             if (SharedVariables.AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_LoanDetailsTransaction WHERE [PK]=" + drDataRecord["PK", DataRowVersion.Original].ToString());
 
                             // Delete old data based on key value of Details that is Deleted
-                            iRet += objTB2.DeleteByKey(drDataRecord["PK", DataRowVersion.Original].ToString());
+                            iRet = objTB2.DeleteByKey(drDataRecord["PK", DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && iRet > 0;
                         }
 
 
@@ -420,11 +427,13 @@ namespace BusinessLogic
 
 				// Commit the Transation and Close the connections
 
-				if( iRet > 0 )
+				if( iRet > 0 && allSucceeded )
 				{
 					objOleDBTran.Commit();
 				
 				}
+				else
+					throw new MyException("Unable to save the record", MyExceptionType.Only1RecordIsChangedByCUDException);
 
                 #endregion
             }

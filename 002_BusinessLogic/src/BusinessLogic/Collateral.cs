@@ -103,6 +103,7 @@ namespace BusinessLogic
             DataRow drTargetRecord                  = null;
             OleDbTransaction transaction            = null;
             int ret                                 = 0;
+            bool allSucceeded                       = true;
             
             try
             {
@@ -125,6 +126,7 @@ namespace BusinessLogic
                         drRecord ["OfflineAction"]      = (int)DBAction.Added;
 
                     ret                                     = tb_LoanDetailsCollateral.Insert(drRecord);
+                    allSucceeded = allSucceeded && ret > 0;
 
                     #region LoanDetailsCollateralDetails
 
@@ -146,6 +148,7 @@ namespace BusinessLogic
                                 drTargetRecord ["OfflineAction"]  = (int)DBAction.Added;
 
                             ret                                             = tbCollateralDetails.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && ret > 0;
                         }
                     }
                     #endregion
@@ -162,6 +165,7 @@ namespace BusinessLogic
                         drRecord ["OfflineAction"]   = (int)DBAction.Modified;
 
                     ret                                     = tb_LoanDetailsCollateral.Update(drRecord);
+                    allSucceeded = allSucceeded && ret > 0;
 
                     #region LoanDetailsCollateralDetails
                     if (tb_LoanDetailsCollateralDetails != null)
@@ -191,6 +195,7 @@ namespace BusinessLogic
                                 drTargetRecord ["OfflineAction"] = (int)DBAction.Added;
 
                             ret                                         = tbCollateralDetails.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && ret > 0;
                         }
 
                         foreach (DataRow _drChild in ModifiedRowsLoanDetailsCollateralDetails)
@@ -206,6 +211,7 @@ namespace BusinessLogic
                                 drTargetRecord ["OfflineAction"] = (int)DBAction.Modified;
 
                             ret                                          = tbCollateralDetails.Update(drTargetRecord);
+                            allSucceeded = allSucceeded && ret > 0;
                         }
 
                         foreach (DataRow _drChild in DeletedRowLoanDetailsCollateralDetails)
@@ -216,12 +222,13 @@ namespace BusinessLogic
                                 QuickDataAccess.WriteSqlTask ("DELETE * FROM tb_LoanDetailsCollateralDetails WHERE [PK]=" + dr ["PK",DataRowVersion.Original].ToString(), ref conn, ref transaction);
 
                             ret                                          = tbCollateralDetails.DeleteByKey(dr ["PK",DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && ret > 0;
                         }
                     }
                     #endregion
                 }
                 
-                if (ret >0 )
+                if (ret >0 && allSucceeded)
                 {
                     transaction.Commit();
                 }

@@ -115,6 +115,7 @@ namespace BusinessLogic
 
 			
 			int nRecordsAffected = 0;
+			bool allSucceeded = true;
 			
 			try
 			{
@@ -143,6 +144,7 @@ namespace BusinessLogic
 						drRecord["OfflineAction"] = (int)DBAction.Added;//insert
 				
 					nRecordsAffected = dac.Insert(drRecord);
+					allSucceeded = allSucceeded && nRecordsAffected > 0;
 					if(tbLoanTypeOtherFee != null)
 					{
 						//For sub data u need to create object for each of the table
@@ -164,6 +166,7 @@ namespace BusinessLogic
 								dr["OfflineAction"] = (int)DBAction.Added;//insert
 
 							nRecordsAffected = dacLoanTypeOtherFee.Insert(dr);
+							allSucceeded = allSucceeded && nRecordsAffected > 0;
 							
 						}
 					}
@@ -181,6 +184,7 @@ namespace BusinessLogic
 						drRecord["OfflineAction"] = (int)DBAction.Modified;//update
 
 					nRecordsAffected = dac.Update(drRecord);
+					allSucceeded = allSucceeded && nRecordsAffected > 0;
 					DataRow[] arrAdded = null;
 					DataRow[] arrModified = null;
 					DataRow[] arrDeleted = null;
@@ -206,7 +210,8 @@ namespace BusinessLogic
 							if (AppSettings.IsWorkOffline)
 								dr["OfflineAction"] = (int)DBAction.Added;//insert
 
-							nRecordsAffected += dacLoanTypeOtherFee.Insert(dr);
+							nRecordsAffected = dacLoanTypeOtherFee.Insert(dr);
+							allSucceeded = allSucceeded && nRecordsAffected > 0;
 						}
 						foreach(DataRow row in arrModified)
 						{
@@ -221,7 +226,8 @@ namespace BusinessLogic
 							if (AppSettings.IsWorkOffline)
 								dr["OfflineAction"] = (int)DBAction.Modified;//update
 
-							nRecordsAffected += dacLoanTypeOtherFee.Update(dr);
+							nRecordsAffected = dacLoanTypeOtherFee.Update(dr);
+							allSucceeded = allSucceeded && nRecordsAffected > 0;
 						}
 						foreach(DataRow row in arrDeleted)
 						{
@@ -229,13 +235,18 @@ namespace BusinessLogic
 							if (AppSettings.IsWorkOffline)
 								QuickDataAccess.WriteSqlTask("DELETE * FROM tb_LoanTypeOtherFee WHERE [PK]=" + dr["PK", DataRowVersion.Original].ToString(), ref conn, ref trans);
 
-							nRecordsAffected += dacLoanTypeOtherFee.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
+							nRecordsAffected = dacLoanTypeOtherFee.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
+							allSucceeded = allSucceeded && nRecordsAffected > 0;
 						}
 					}
 				}
-				if (nRecordsAffected > 0)
+				if (nRecordsAffected > 0 && allSucceeded)
 				{
 					trans.Commit();
+				}
+				else
+				{
+					throw new MyException("Unable to save the record", MyExceptionType.Only1RecordIsChangedByCUDException);
 				}
 		
 			}

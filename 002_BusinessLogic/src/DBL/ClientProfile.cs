@@ -119,6 +119,7 @@ namespace BusinessLogic
             DataRow drTargetRecord = null;
 
 			int iRetVal = 0;
+			bool allSucceeded = true;
 			OleDbTransaction dbsTrans = null;
 
 			try 
@@ -143,6 +144,7 @@ namespace BusinessLogic
 					// add new record
 					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = (int)DBAction.Added;
 					iRetVal = m.Insert(drRecord);		
+					allSucceeded = allSucceeded && iRetVal > 0;
 	
                     //////////////////////////////////////////////
                     //save dependents
@@ -160,6 +162,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
 							if(AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = dependents.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
 						}
                     }
 
@@ -179,6 +182,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = coMakersData.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
                     }
 
@@ -198,6 +202,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = personalReference.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
                     }
 
@@ -217,6 +222,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = propertyOwned.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
                     }
 
@@ -232,6 +238,7 @@ namespace BusinessLogic
 					// update the record
 					if(AppSettings.IsWorkOffline) drRecord["OfflineAction"] = (int)DBAction.Modified;
 					iRetVal = m.Update(drRecord);
+					allSucceeded = allSucceeded && iRetVal > 0;
 
                     DataRow[] addedRows = null;
                     DataRow[] modifiedRows = null;
@@ -260,6 +267,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = dependents.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in modifiedRows)
@@ -271,6 +279,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileDependents");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = dependents.Update(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in deletedRows)
@@ -278,6 +287,7 @@ namespace BusinessLogic
                             drChild = row;
                             if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileDependents WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
                             iRetVal = dependents.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
                     }
 
@@ -303,6 +313,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = coMakersData.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in modifiedRows)
@@ -314,6 +325,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfileCoMakersDate");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = coMakersData.Update(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in deletedRows)
@@ -321,6 +333,7 @@ namespace BusinessLogic
                             drChild = row;
                             if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfileCoMakersDate WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
                             iRetVal = coMakersData.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
                     }
 
@@ -346,6 +359,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = personalReference.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in modifiedRows)
@@ -357,6 +371,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePersonalReferences");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = personalReference.Update(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in deletedRows)
@@ -364,6 +379,7 @@ namespace BusinessLogic
                             drChild = row;
                             if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePersonalReferences WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
                             iRetVal = personalReference.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
                     }
 
@@ -390,6 +406,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Added;
                             iRetVal = propertyOwned.Insert(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in modifiedRows)
@@ -401,6 +418,7 @@ namespace BusinessLogic
                             drTargetRecord["ConcurrencyId"] = QuickDataAccess.GenerateConcurrency("tb_ClientProfilePropertyOwned");
                             if (AppSettings.IsWorkOffline) drTargetRecord["OfflineAction"] = (int)DBAction.Modified;
                             iRetVal = propertyOwned.Update(drTargetRecord);
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
 
                         foreach (DataRow row in deletedRows)
@@ -408,6 +426,7 @@ namespace BusinessLogic
                             drChild = row;
                             if (AppSettings.IsWorkOffline) QuickDataAccess.WriteSqlTask("DELETE * FROM tb_ClientProfilePropertyOwned WHERE [PK]=" + drChild["PK", DataRowVersion.Original].ToString(), ref cnDefault, ref dbsTrans, "");
                             iRetVal = propertyOwned.DeleteByKey(drChild["PK", DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && iRetVal > 0;
                         }
                     }
 
@@ -416,7 +435,7 @@ namespace BusinessLogic
                 }
 
 				// commit update 
-				if(iRetVal > 0)
+				if(iRetVal > 0 && allSucceeded)
 				{
 					dbsTrans.Commit();
 				}

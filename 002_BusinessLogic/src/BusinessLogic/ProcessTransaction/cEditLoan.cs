@@ -45,6 +45,7 @@ namespace BusinessLogic
             OleDbTransaction Trans = null;
 
             int result = 0;
+            bool allSucceeded = true;
             
             DataRow[] drowAdd, drowChange, drowDelete;
 
@@ -78,6 +79,7 @@ namespace BusinessLogic
                         drRecord["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Insert;
                     
                     result = tb_Loan.Insert(drRecord);
+                    allSucceeded = allSucceeded && result > 0;
                     
                     if (dtLoanDetailsOtherFee != null)
                     {
@@ -97,6 +99,7 @@ namespace BusinessLogic
                                 dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Insert;
                             
                             result = tb_LoanDetailsOtherFee.Insert(dr);
+                            allSucceeded = allSucceeded && result > 0;
                         }
                     }
                 }
@@ -112,6 +115,7 @@ namespace BusinessLogic
                         drRecord["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Edit;
                     
                     result = tb_Loan.Update(drRecord);
+                    allSucceeded = allSucceeded && result > 0;
 
                     drowAdd = null;
                     drowChange = null;
@@ -140,6 +144,7 @@ namespace BusinessLogic
                                 dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Insert;
                             
                             result = tb_LoanDetailsOtherFee.Insert(dr);
+                            allSucceeded = allSucceeded && result > 0;
                         }
                         foreach (DataRow row in drowChange)
                         {
@@ -153,6 +158,7 @@ namespace BusinessLogic
                                 dr["OfflineAction"] = (int)DataAccess.Generic.QuickDataAccess.OfflineAction.Edit;
                             
                             result = tb_LoanDetailsOtherFee.Update(dr);
+                            allSucceeded = allSucceeded && result > 0;
                         }
                         foreach (DataRow row in drowDelete)
                         {
@@ -161,14 +167,15 @@ namespace BusinessLogic
                                 QuickDataAccess.WriteSqlTask("DELETE * FROM tb_LoanDetailsOtherFee WHERE [PK]=" + dr["PK", DataRowVersion.Original], ref cnOleDS, ref Trans);
 
                             result = tb_LoanDetailsOtherFee.DeleteByKey(dr["PK", DataRowVersion.Original].ToString());
+                            allSucceeded = allSucceeded && result > 0;
                         }
                     }
                 }
 
-                if (result > 0)
+                if (result > 0 && allSucceeded)
                     Trans.Commit();
                 else
-                    Trans.Rollback();
+                    throw new MyException("Unable to save the record", MyExceptionType.Only1RecordIsChangedByCUDException);
             }
             catch (System.Exception Ex)
             {
