@@ -208,6 +208,11 @@ namespace System.Data.OleDb
 		{
 		}
 
+		public OleDbCommand SelectCommand
+		{
+			get { return selectCommand; }
+		}
+
 		/// <summary>
 		/// Adds the rows (unchanged) and any missing columns; a closed connection is opened for the call.
 		/// </summary>

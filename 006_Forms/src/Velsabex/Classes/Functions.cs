@@ -224,10 +224,23 @@ namespace Velsabex.Classes
         /// <param name="dtUserFields"></param>
         public static void AutoFillUF(string ufCollectionPK, DataTable dtUserFields)
         {
-            DataTable dtUFsDetail = null;
-            dtUFsDetail = Instant.GetDataTableFromSQL("SELECT [SortNo],[FieldName],[FieldValue] FROM tbl_UFC_FieldCollectionDetails " +
-                "WHERE [FieldCollectionFK]=" + ufCollectionPK + " " +
-                "ORDER BY [SortNo],[FieldName] ASC");
+            DataTable dtUFsDetail = new DataTable();
+            System.Data.OleDb.OleDbDataAdapter daUFsDetail = new System.Data.OleDb.OleDbDataAdapter("SELECT [SortNo],[FieldName],[FieldValue] FROM tbl_UFC_FieldCollectionDetails " +
+                "WHERE [FieldCollectionFK]=? " +
+                "ORDER BY [SortNo],[FieldName] ASC", SharedVariables.AppSettings.DBConnectionString);
+            daUFsDetail.SelectCommand.Parameters.AddWithValue("@FieldCollectionFK", ufCollectionPK);
+            try
+            {
+                daUFsDetail.Fill(dtUFsDetail);
+            }
+            catch (Exception exc)
+            {
+                throw new MyException(exc);
+            }
+            finally
+            {
+                daUFsDetail.Dispose();
+            }
             if (dtUFsDetail != null)
             {
                 if (dtUFsDetail.Rows.Count > 0)
