@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors.Controls
 	public enum TextEditStyles
 	{
 		Standard,
-		HideTextEditor
+		DisableTextEditor
 	}
 
 	public class EditorButton

@@ -297,7 +297,7 @@ namespace DevExpress.XtraEditors
 
 		internal override void ApplyProperties()
 		{
-			box.ReadOnly = properties.ReadOnly || properties.TextEditStyle == TextEditStyles.HideTextEditor;
+			box.ReadOnly = properties.ReadOnly || properties.TextEditStyle == TextEditStyles.DisableTextEditor;
 			base.ApplyProperties();
 		}
 

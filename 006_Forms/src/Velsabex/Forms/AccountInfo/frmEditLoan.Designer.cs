@@ -539,7 +539,7 @@ namespace Velsabex.Forms
             this.calcInterestPer.Properties.NullText = "0.00";
             this.calcInterestPer.Properties.ReadOnly = true;
             this.calcInterestPer.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.calcInterestPer.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.calcInterestPer.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.calcInterestPer.Size = new System.Drawing.Size(74, 20);
             this.calcInterestPer.TabIndex = 9;
             this.calcInterestPer.EditValueChanged += new System.EventHandler(this.calcInterestPer_EditValueChanged);
@@ -728,7 +728,7 @@ namespace Velsabex.Forms
             this.calcInterestAmount.Properties.NullText = "0.00";
             this.calcInterestAmount.Properties.ReadOnly = true;
             this.calcInterestAmount.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.Never;
-            this.calcInterestAmount.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.calcInterestAmount.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.calcInterestAmount.Size = new System.Drawing.Size(138, 20);
             this.calcInterestAmount.TabIndex = 13;
             // 
